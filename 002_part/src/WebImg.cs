@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Threading;
+using System.Drawing;
+
+class WebImg
+{
+    private static Dictionary <Guid, Bitmap> ImgList = new Dictionary<Guid, Bitmap>();
+
+    private class LoadImg
+    {
+        private Guid id;
+
+        public LoadImg(Guid imgid)
+        {
+            id = imgid;
+            Thread imgThread = new Thread(new ThreadStart(getImgFromNet));
+            imgThread.Start();
+        }
+
+        private void getImgFromNet()
+        {
+
+            WebRequest request;
+            WebResponse response;
+            Stream stream;
+            try
+            {
+                request = WebRequest.Create("http://www.gameserver.example/image.aspx?id=" + id.ToString());
+                response = request.GetResponse();
+                stream = response.GetResponseStream();
+                // The indexer replaces the loading placeholder stored under this id; Add would
+                // throw because the key already exists.
+                ImgList[id] = new Bitmap(stream);
+            }
+            catch{}
+        }
+    }
+
+    private static Bitmap getImgFromMemory(Guid imgid)
+    {
+        Bitmap img;
+        ImgList.TryGetValue(imgid, out img);
+        // A missing id starts one download; later calls find the placeholder and start no new one.
+        if (img == null)
+        {
+            //Add loading image
+            ImgList.Add(imgid, GOGClient.Resource1.loading);
+            LoadImg loader = new LoadImg(imgid);
+            // Reads back whatever the entry holds now, which is the placeholder unless the
+            // download has already replaced it.
+            ImgList.TryGetValue(imgid, out img);
+        }
+        return img;
+    }
+
+    public static Bitmap getImg(Guid imgid)
+    {
+        return getImgFromMemory(imgid);
+    }
+
+}

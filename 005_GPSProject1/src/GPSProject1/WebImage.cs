@@ -1,0 +1,55 @@
+using System.Net;
+using System.Drawing;
+using System.IO;
+using System.Collections.Generic;
+using System;
+namespace GPSProject1
+{
+    /// <summary>
+    /// Per-process cache of images fetched by Guid; entries are never removed.
+    /// </summary>
+    public static class WebImage
+    {                
+        public static Dictionary<Guid ,Bitmap> webGuidImageDic = new Dictionary<Guid, Bitmap>();
+        /// <summary>
+        /// 從網頁串流中取出圖片，轉為Bitmap
+        /// </summary>
+        /// <param name="guid">圖片具有的Guid</param>
+        public static Bitmap getWebImage(Guid guid)
+        {            
+            Stream WebStream = null;
+            Bitmap result = null;
+            // A hit returns the cached Bitmap itself, so callers share one instance and must not
+            // dispose it.
+            if(webGuidImageDic.TryGetValue(guid,out result))
+                return result;
+            else
+            {
+                WebRequest WR = HttpWebRequest.Create("http://www.imagehost.example/image.aspx?id=" + guid);
+                // 600000 ms, that is ten minutes.
+                WR.Timeout = 600000;
+                // Any failure returns null and caches nothing, so a later call retries the
+                // download.
+                try
+                {
+                    using (WebResponse WD = WR.GetResponse())
+                    {
+                        using (WebStream = WD.GetResponseStream())
+                        {
+                            result = new Bitmap(WebStream);
+                            webGuidImageDic.Add(guid,result);
+                        }
+                        WD.Close();
+                    }
+                }
+                catch { WR.Abort(); WR = null; return null; }
+                
+                WR.Abort();
+                WR = null;
+                return webGuidImageDic[guid];
+            }                
+            
+        }
+ 
+    }
+}
