@@ -11,6 +11,8 @@ namespace myProtocol
         public event Action<string> debug_Receive_Msg;
         public event Action<string> debug_Error_Msg;
 
+        private StreamReader reader;
+
         public TransferProtocol() { }
 
         /// <summary>
@@ -61,22 +63,26 @@ namespace myProtocol
         /// </summary>
         protected object Receive(Stream inputStream)
         {
-            // A new reader is created per call over the same stream; any bytes it buffered past
-            // the second line are not seen by the next call.
-            StreamReader reader = new StreamReader(inputStream);
+            // One reader is kept per stream, so bytes it buffered past this packet are read by the
+            // next call.
+            if (reader == null || reader.BaseStream != inputStream)
+                reader = new StreamReader(inputStream);
             object packet = null;
             Type type = null;
             while (packet == null)
             {
                 string typeName = null;
-                // Lines are consumed until one names a type in this assembly; a null or unknown
-                // name leaves type null, so the loop keeps reading.
+                // Lines are consumed until one names a type in this assembly; an unknown name is
+                // reported and the loop keeps reading.
                 while (type == null)
                 {
                     typeName = reader.ReadLine();
+                    // The other end has closed the stream: no packet will come.
+                    if (typeName == null)
+                        throw new EndOfStreamException();
                     try
                     {
-                        type = typeof(TransferProtocol).Assembly.GetType(typeName);
+                        type = typeof(TransferProtocol).Assembly.GetType(typeName, true);
                     }
                     catch (Exception ex)
                     {
@@ -86,8 +92,7 @@ namespace myProtocol
                             debug_Error_Msg(ex.ToString() + "\t ErrorNo(0001)\n");
                     }
                 }
-                // Once a type is found it is kept, so if this XML fails, the next line is parsed
-                // as XML for the same type rather than as a new type name.
+                // If this XML fails, the type is dropped and the next line is read as a type name.
                 string xml = reader.ReadLine();
                 if (debug_Receive_Msg != null)
                     debug_Receive_Msg(typeName + "\n" + xml + "\n");
@@ -98,6 +103,7 @@ namespace myProtocol
                 catch (Exception ex)
                 {
                     packet = null;
+                    type = null;
                     if (debug_Error_Msg != null)
                         debug_Error_Msg(ex.ToString() + "\t ErrorNo(0002)\n");
                 }

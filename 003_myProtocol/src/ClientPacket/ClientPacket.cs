@@ -104,43 +104,4 @@ namespace myProtocol.ClientPacket
     public class Get_SignTask
     {
     }
-    public class Mining
-    {
-        private double _NowLat;
-        private double _NowLng;
-        public double NowLat
-        {
-            get { return _NowLat; }
-            set { _NowLat = value; }
-        }
-        public double NowLng
-        {
-            get { return _NowLng; }
-            set { _NowLng = value; }
-        }
-    }
-    /// <summary>
-    /// Also carries no data; the type line alone identifies the request.
-    /// </summary>
-    public class Get_PlayerData
-    {
-    }
-    public class Get_TaskData
-    {
-        private Guid _任務id;
-        public Guid 任務id
-        {
-            get { return _任務id; }
-            set { _任務id = value; }
-        }
-    }
-    public class Sign_Task
-    {
-        private Guid _任務id;
-        public Guid 任務id
-        {
-            get { return _任務id; }
-            set { _任務id = value; }
-        }
-    }
 }
