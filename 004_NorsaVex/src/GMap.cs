@@ -101,7 +101,9 @@ public static class GMap
         pixel center = new pixel(0, 25);
         latlng = latlng.getLatLngFromPixel(center);
 
-        WebRequest strWebReq = WebRequest.Create(@"http://maps.google.com/staticmap?center="+
+        // The site's appSettings MapServiceUrl points at the map service; the fixed address is the default.
+        string mapService = System.Configuration.ConfigurationManager.AppSettings["MapServiceUrl"] ?? @"http://maps.google.com";
+        WebRequest strWebReq = WebRequest.Create(mapService + @"/staticmap?center="+
             latlng.lat.ToString() + "," + latlng.lng.ToString() +
             @"&zoom=18&maptype=hybrid&size=256x306&sensor=false&key=YOUR_API_KEY");
         WebResponse strWebRes = strWebReq.GetResponse();
