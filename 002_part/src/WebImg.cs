@@ -28,7 +28,7 @@ class WebImg
             Stream stream;
             try
             {
-                request = WebRequest.Create("http://www.gameserver.example/image.aspx?id=" + id.ToString());
+                request = WebRequest.Create((System.Configuration.ConfigurationManager.AppSettings["ImageSiteUrl"] ?? "http://www.gameserver.example/") + "image.aspx?id=" + id.ToString());
                 response = request.GetResponse();
                 stream = response.GetResponseStream();
                 // The indexer replaces the loading placeholder stored under this id; Add would
@@ -47,7 +47,7 @@ class WebImg
         if (img == null)
         {
             //Add loading image
-            ImgList.Add(imgid, GOGClient.Resource1.loading);
+            ImgList.Add(imgid, GPSProject1.Resource1.尚未載入);
             LoadImg loader = new LoadImg(imgid);
             // Reads back whatever the entry holds now, which is the placeholder unless the
             // download has already replaced it.

@@ -22,7 +22,7 @@ namespace GPSProject1
         int startTime, DelayTime = 500;
         public bool aop;
 
-        public FontText(string message, float textSize, RectangleF rectangleF,Color color,bool aop)
+        public FontText(string message, float textSize, RectangleF rectangleF,Color color,bool aop = true)
         {            
             this.message = message;
             font = new Font(FontFamily.GenericMonospace, textSize, FontStyle.Regular);

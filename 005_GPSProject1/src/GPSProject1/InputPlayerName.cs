@@ -219,7 +219,7 @@ namespace GPSProject1
             subG = Graphics.FromImage(transBack);
             subG.DrawImage(backGroundImage, 0, 0);
 
-            GDI.SiderBar.DrawSiderBarHalfAlphaBlend_unSafe(transBack);
+            SiderBar.DrawSiderBarHalfAlphaBlend_unSafe(transBack);
 
             if (nameText != null) nameText.Focus();
             GV.PlayMusic(GV.Musics.奇幻地);

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using myProtocol;
+using ServerPacket = myProtocol.ServerPacket;
 using System.Threading;
 using System.Collections;
 namespace GPSProject1

@@ -25,7 +25,7 @@ namespace GPSProject1
                 return result;
             else
             {
-                WebRequest WR = HttpWebRequest.Create("http://www.imagehost.example/image.aspx?id=" + guid);
+                WebRequest WR = HttpWebRequest.Create((System.Configuration.ConfigurationManager.AppSettings["ImageSiteUrl"] ?? "http://www.imagehost.example/") + "image.aspx?id=" + guid);
                 // 600000 ms, that is ten minutes.
                 WR.Timeout = 600000;
                 // Any failure returns null and caches nothing, so a later call retries the

@@ -65,6 +65,8 @@ namespace myProtocol
             return null;
         }
 
+        private StreamReader SR;
+
         public static object getObject(Type Type, string xmlString)
         {
             StringReader SR = new StringReader(xmlString);
@@ -73,7 +75,10 @@ namespace myProtocol
         }
         protected object Receive(Stream inputStream)
         {
-            StreamReader SR = new StreamReader(inputStream);
+            // One reader is kept per stream, so bytes it buffered past this packet are read by the
+            // next call.
+            if (SR == null || SR.BaseStream != inputStream)
+                SR = new StreamReader(inputStream);
             object Packet = null;
             Type packetTypeType = null;//accord the string to new the type
             while (Packet == null)
