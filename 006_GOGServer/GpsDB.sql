@@ -190,4 +190,29 @@ CREATE TABLE [金幣獎勵] (
     PRIMARY KEY ([獎勵id]),
     FOREIGN KEY ([獎勵id]) REFERENCES [獎勵清單] ([獎勵id]) ON DELETE CASCADE
 );
+CREATE TABLE [地圖範圍] (
+    [地圖範圍id] UniqueIdentifier NOT NULL,
+    PRIMARY KEY ([地圖範圍id])
+);
+CREATE TABLE [物件移動屬性] (
+    [地圖物件id] UniqueIdentifier NOT NULL,
+    PRIMARY KEY ([地圖物件id])
+);
+CREATE TABLE [挖掘任務明細] (
+    [任務明細id] UniqueIdentifier NOT NULL,
+    PRIMARY KEY ([任務明細id])
+);
+CREATE TABLE [挖掘物清單] (
+    [挖掘物id] UniqueIdentifier NOT NULL,
+    PRIMARY KEY ([挖掘物id])
+);
+CREATE TABLE [aspnet_Users] (
+    [UserId] UniqueIdentifier NOT NULL,
+    [UserName] NVarChar(256) NOT NULL,
+    PRIMARY KEY ([UserId])
+);
+CREATE TABLE [aspnet_Membership] (
+    [UserId] UniqueIdentifier NOT NULL,
+    PRIMARY KEY ([UserId])
+);
 CREATE TRIGGER [任務清單_任務編號] AFTER INSERT ON [任務清單] BEGIN UPDATE [任務清單] SET [任務編號] = NEW.rowid WHERE rowid = NEW.rowid; END;

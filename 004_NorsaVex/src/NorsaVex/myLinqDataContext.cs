@@ -6,6 +6,7 @@ namespace NorsaVex
 	using System.Data.Linq.Mapping;
 	using System.Data;
 	using System.Linq.Expressions;
+	using GOGServer;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="GpsDB")]
 	public partial class myLinqDataContext : System.Data.Linq.DataContext

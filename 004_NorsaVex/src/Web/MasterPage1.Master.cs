@@ -20,7 +20,7 @@ namespace Web
                 if (Session["玩家Id"] == null)
                 {
                     Guid UserId = (Guid)Membership.GetUser(Page.User.Identity.Name).ProviderUserKey;
-                    NorsaVex.玩家資料 player = db.玩家資料.FirstOrDefault(a => a.UserId == UserId);
+                    GOGServer.玩家資料 player = db.玩家資料.FirstOrDefault(a => a.UserId == UserId);
                     if (player != null)
                     {
                         Session["玩家Id"] = player.玩家id;

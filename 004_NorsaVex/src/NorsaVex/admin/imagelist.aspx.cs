@@ -7,6 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.IO;
+using GOGServer;
 
 namespace NorsaVex.admin
 {
@@ -103,7 +104,8 @@ namespace NorsaVex.admin
         {
             switch (e.CommandName)
             {
-                case "Delete":
+                // Not "Delete": Mono's GridView takes a Delete command's argument as a row index.
+                case "DeleteImage":
                     {
                         try
                         {

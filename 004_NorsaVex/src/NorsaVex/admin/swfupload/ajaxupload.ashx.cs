@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Data.Linq;
+using GOGServer;
 
 namespace NorsaVex.admin.swfupload
 {
