@@ -126,8 +126,14 @@ namespace Tests.GameClient
             Form box = null;
             WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"))) != null);
             var text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-            box.Invoke(new Action(box.Close));
-            WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(box));
+            // The same message may be shown twice (a commit by the tap and by the lost focus): close every box.
+            while (box != null)
+            {
+                box.Invoke(new Action(box.Close));
+                WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(box));
+                Thread.Sleep(500);
+                box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+            }
             return text;
         }
 
