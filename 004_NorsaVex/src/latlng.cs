@@ -91,11 +91,9 @@ public class latlng
     /// <param name="GmapPoint"></param>
     public static latlng getLatLngFromPoint(pixel GmapPoint)
     {
-        // Values pass through Single, so precision drops to about seven significant digits before
-        // being widened back to double.
-        Single lat = System.Convert.ToSingle(GMercatorProjection.YtoLat(GmapPoint.Y, GmapPoint.Zoom));
-        Single lng = System.Convert.ToSingle(GMercatorProjection.XtoLng(GmapPoint.X, GmapPoint.Zoom));
+        double lat = GMercatorProjection.YtoLat(GmapPoint.Y, GmapPoint.Zoom);
+        double lng = GMercatorProjection.XtoLng(GmapPoint.X, GmapPoint.Zoom);
 
-        return new latlng(Convert.ToDouble(lat), Convert.ToDouble(lng));
+        return new latlng(lat, lng);
     }
 }
