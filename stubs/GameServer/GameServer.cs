@@ -5,8 +5,8 @@
 // and another player around the character, tasks with steps and rewards, and each character's
 // accepted tasks. Positions go out as X, Y in the site's pixel space (latlng.getPoint, zoom 19).
 // Unasked, it sends a welcome ServerMsg and preload_Img when a character enters the map, and
-// play_Music, a ServerMsg and re_Mining when a character comes near the task place or mines.
-// Start: mono GameServer.exe
+// play_Music, a ServerMsg and re_Mining when a character comes near the task place.
+// Start: mono GameServer.exe [port]
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -26,7 +26,7 @@ static class GameServer
     static readonly Guid[] imageIds = ConfigurationManager.AppSettings["ImageIds"].Split(',').Select(Guid.Parse).ToArray();
     static readonly List<任務> tasks = new List<任務>();
 
-    static void Main()
+    static void Main(string[] args)
     {
         foreach (string pair in ConfigurationManager.AppSettings["Accounts"].Split(','))
         {
@@ -41,7 +41,7 @@ static class GameServer
                 任務描述 = "到任務地點" + i + "並帶回寶物", 獎勵清單 = new[] { "金幣 " + (i * 10), "經驗 " + (i * 5) },
                 流程清單 = new[] { new 任務流程 { 排序 = 0, 類型 = "跑點", 流程名稱 = "出發", 流程內容 = "前往任務地點" }, new 任務流程 { 排序 = 1, 類型 = "撿物", 流程名稱 = "尋寶", 流程內容 = "挖出寶物" } }
             });
-        int port = int.Parse(ConfigurationManager.AppSettings["Port"]);
+        int port = int.Parse(args.Length > 0 ? args[0] : ConfigurationManager.AppSettings["Port"]);
         var listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
         Console.WriteLine("game server stand-in on 127.0.0.1:" + port);
@@ -113,13 +113,15 @@ static class GameServer
         {
             s.position = Point(p.NowLat, p.NowLng);
             s.other.X += 8;
-            sender.Send(MapAround(s));
             // The task place lies 80 px east of where the character entered the map.
-            if (!s.arrived && Math.Abs(s.position.X - (s.start.X + 80)) < 24 && Math.Abs(s.position.Y - s.start.Y) < 24)
+            bool arriving = !s.arrived && Math.Abs(s.position.X - (s.start.X + 80)) < 24 && Math.Abs(s.position.Y - s.start.Y) < 24;
+            s.arrived |= arriving;
+            sender.Send(MapAround(s));
+            if (arriving)
             {
-                s.arrived = true;
                 sender.Send(new play_Music { Music = play_Music.MusicStyle.到達任務地點 });
                 sender.Send(new ServerMsg { Msg = "到達任務地點" });
+                sender.Send(new re_Mining { hasItem = false, 地圖物件id = Guid.Empty });
             }
         };
         server.e_Get_PostTask += (sender, p) =>
@@ -166,14 +168,15 @@ static class GameServer
     static Update_Map_Object MapAround(Session s)
     {
         int x = s.start.X, y = s.start.Y;
+        var chest = new 地圖物件 { 物件id = new Guid(1, 0, 0, new byte[8]), 圖片id = imageIds[2], 名稱 = "寶箱", X = x - 40, Y = y - 80, Width = 32, Height = 32 };
+        var station = new 一般地點 { 物件id = new Guid(3, 0, 0, new byte[8]), 圖片id = imageIds[1], 名稱 = "車站", X = x - 20, Y = y + 100, Width = 40, Height = 40 };
         return new Update_Map_Object
         {
-            Map_Object = new[] { new 地圖物件 { 物件id = new Guid(1, 0, 0, new byte[8]), 圖片id = imageIds[2], 名稱 = "寶箱", X = x - 40, Y = y - 80, Width = 32, Height = 32 } },
-            Locations = new[]
-            {
-                new 一般地點 { 物件id = new Guid(2, 0, 0, new byte[8]), 圖片id = imageIds[1], 名稱 = "任務地點", X = x + 80, Y = y, Width = 40, Height = 40, is任務地點 = true },
-                new 一般地點 { 物件id = new Guid(3, 0, 0, new byte[8]), 圖片id = imageIds[1], 名稱 = "車站", X = x - 20, Y = y + 100, Width = 40, Height = 40 }
-            },
+            // Once the character has reached the task place, the place gives way to the treasure found there.
+            Map_Object = s.arrived ? new[] { chest, new 地圖物件 { 物件id = new Guid(4, 0, 0, new byte[8]), 圖片id = imageIds[2], 名稱 = "寶物", X = x + 80, Y = y, Width = 32, Height = 32 } } : new[] { chest },
+            Locations = s.arrived
+                ? new[] { station }
+                : new[] { new 一般地點 { 物件id = new Guid(2, 0, 0, new byte[8]), 圖片id = imageIds[1], 名稱 = "任務地點", X = x + 80, Y = y, Width = 40, Height = 40, is任務地點 = true }, station },
             Players = new[]
             {
                 new 玩家 { 物件id = s.player.玩家id, 圖片id = s.player.圖片id, 名稱 = s.player.玩家名稱, X = s.position.X, Y = s.position.Y, Width = 32, Height = 32 },

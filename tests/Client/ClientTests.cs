@@ -28,6 +28,7 @@ namespace Tests.GameClient
         readonly HttpListener listener = new HttpListener();
         public readonly System.Collections.Generic.List<Guid> Known = new System.Collections.Generic.List<Guid>();
         public int Requests;
+        public int delay = 300;
 
         public ImageSite()
         {
@@ -41,7 +42,7 @@ namespace Tests.GameClient
                     {
                         var context = listener.GetContext();
                         Interlocked.Increment(ref Requests);
-                        Thread.Sleep(300);
+                        Thread.Sleep(delay);
                         Guid id;
                         if (Guid.TryParse(context.Request.QueryString["id"], out id) && Known.Contains(id))
                         {
@@ -64,12 +65,12 @@ namespace Tests.GameClient
     [Collection("Client")]
     public class ClientTests
     {
-        static void WaitFor(Func<bool> condition, int milliseconds = 5000)
+        public static void WaitFor(Func<bool> condition, int milliseconds = 5000, string what = "")
         {
             var until = DateTime.Now.AddMilliseconds(milliseconds);
             while (!condition())
             {
-                Assert.True(DateTime.Now < until, "timed out");
+                Assert.True(DateTime.Now < until, "timed out " + what);
                 Thread.Sleep(50);
             }
         }
@@ -121,7 +122,7 @@ namespace Tests.GameClient
             }
         }
 
-        static string ShownMessage()
+        public static string ShownMessage()
         {
             Form box = null;
             WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"))) != null);
@@ -147,6 +148,10 @@ namespace Tests.GameClient
         [Fact]
         public void LoginScreenConnectsEditsTheAddressRefusesEarlyLoginAndExits()
         {
+            GV.isRun = true;
+            GDI.currentSceneState = GDI.SceneState.GameMenu;
+            GV.remoteHostIP = IPAddress.Loopback;
+            GV.remoteHostPort = 18021;
             Form1 form = null;
             var ui = new Thread(() => { form = new Form1(); Application.Run(form); });
             ui.SetApartmentState(ApartmentState.STA);

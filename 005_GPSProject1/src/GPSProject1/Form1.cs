@@ -103,10 +103,14 @@ namespace GPSProject1
             }
             catch (Exception)
             {
-                // The server has gone: the login screen tries again.
-                GV.tcp.networkText.message = "與伺服器斷線";
-                RxThread = null;
-                GV.isRequireReStartConnect = true;
+                // The server has gone, unless a reconnect has already replaced this thread: the
+                // login screen tries again.
+                if (RxThread == Thread.CurrentThread)
+                {
+                    GV.tcp.networkText.message = "與伺服器斷線";
+                    RxThread = null;
+                    GV.isRequireReStartConnect = true;
+                }
             }
         }
 

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Media;
 using System.Net;
+using System.Threading;
 
 namespace GPSProject1
 {
@@ -43,7 +44,8 @@ namespace GPSProject1
         public static Point mousePosition = Point.Empty;
         public static Point mouseDownPosition = Point.Empty;
 
-        static SoundPlayer music = new SoundPlayer();
+        static string musicFile;
+        static Thread musicThread;
 
         /// <summary>Whether the pointer's last position lies in rect.</summary>
         public static bool Collision(RectangleF rect)
@@ -90,16 +92,35 @@ namespace GPSProject1
                 return new Bitmap(picture, width, height);
         }
 
-        /// <summary>Loops the music; a machine without sound plays nothing.</summary>
+        /// <summary>
+        /// Loops the music on a thread of its own (a looping SoundPlayer would hold a thread-pool
+        /// thread for good); a machine without sound plays nothing.
+        /// </summary>
         public static void PlayMusic(Musics name)
         {
-            try
+            musicFile = ContentPath(name + ".wav");
+            if (musicThread == null)
             {
-                music.Stop();
-                music.SoundLocation = ContentPath(name + ".wav");
-                music.PlayLooping();
+                musicThread = new Thread(LoopMusic);
+                musicThread.IsBackground = true;
+                musicThread.Start();
             }
-            catch { }
+        }
+
+        static void LoopMusic()
+        {
+            while (true)
+            {
+                int started = Environment.TickCount;
+                try
+                {
+                    using (SoundPlayer music = new SoundPlayer(musicFile))
+                        music.PlaySync();
+                }
+                catch { }
+                if (Environment.TickCount - started < 1000)
+                    Thread.Sleep(1000);
+            }
         }
 
         public static void PlaySounds(Sounds name)

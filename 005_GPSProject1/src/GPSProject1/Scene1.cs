@@ -305,10 +305,11 @@ namespace GPSProject1
         private void getNewMap()
         {
             int RunningMap = -1;
+            // The first Ready slot is claimed under a lock, so threads started together each take
+            // a different slot.
+            lock (mapThreadState)
             for (int i = 0; i < mapAmount; i++)
             {
-                // The first Ready slot is claimed. When several tiles are started together, each
-                // thread takes a different slot because claiming switches the state to Running.
                 if (mapThreadState[i] == GV.ThreadStates.Ready)
                 {
                     mapThreadState[i] = GV.ThreadStates.Running;
