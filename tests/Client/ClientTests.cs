@@ -28,7 +28,6 @@ namespace Tests.GameClient
         readonly HttpListener listener = new HttpListener();
         public readonly System.Collections.Generic.List<Guid> Known = new System.Collections.Generic.List<Guid>();
         public int Requests;
-        public int delay = 300;
 
         public ImageSite()
         {
@@ -42,7 +41,7 @@ namespace Tests.GameClient
                     {
                         var context = listener.GetContext();
                         Interlocked.Increment(ref Requests);
-                        Thread.Sleep(delay);
+                        Thread.Sleep(300);
                         Guid id;
                         if (Guid.TryParse(context.Request.QueryString["id"], out id) && Known.Contains(id))
                         {

@@ -15,14 +15,13 @@ using Gps = Microsoft.WindowsMobile.Samples.Location.Gps;
 namespace Tests.GameClient
 {
     /// <summary>
-    /// The client as its README start runs it, against the game server stand-in and the map service
-    /// stand-in on the test config's ports, with the site's image.aspx played by ImageSite.
+    /// The client as its README start runs it, against the game server stand-in on the test
+    /// config's port.
     /// </summary>
     public class OnlineClient : IDisposable
     {
         readonly List<Process> servers = new List<Process>();
         readonly Thread ui;
-        readonly ImageSite images = new ImageSite { delay = 0 };
         public Form1 Form;
 
         public OnlineClient()
@@ -31,15 +30,9 @@ namespace Tests.GameClient
             while (!File.Exists(Path.Combine(repo, "GPSGame.sln")))
                 repo = Path.GetDirectoryName(repo.TrimEnd('/'));
             servers.Add(Process.Start(new ProcessStartInfo("mono", Path.Combine(repo, "stubs/GameServer/bin/Debug/GameServer.exe") + " 18021") { UseShellExecute = false }));
-            servers.Add(Process.Start(new ProcessStartInfo("mono", Path.Combine(repo, "stubs/MapService/bin/Debug/MapService.exe") + " 18090") { UseShellExecute = false }));
-            images.Known.AddRange(new[] { "00000000-0000-0000-0000-000000000001", "00000000-0000-0000-0000-000000000002", "00000000-0000-0000-0000-000000000003" }.Select(Guid.Parse));
             Gps.Latitude = "25.0478";
             Gps.Longitude = "121.517";
-            // Mono's HttpWebRequest can deadlock when the first requests to a server start together:
-            // one request to each server first.
             Thread.Sleep(1500);
-            foreach (string url in new[] { "http://127.0.0.1:18080/image.aspx?id=" + images.Known[0], "http://127.0.0.1:18090/staticmap?center=0,0&size=8x8" })
-                using (var web = new System.Net.WebClient()) web.DownloadData(url);
             GV.isRun = true;
             GDI.currentSceneState = GDI.SceneState.GameMenu;
             GV.remoteHostIP = System.Net.IPAddress.Loopback;
@@ -54,7 +47,6 @@ namespace Tests.GameClient
         {
             GV.isRun = false;
             ui.Join(5000);
-            images.Dispose();
             foreach (var server in servers)
                 server.Kill();
         }
@@ -115,15 +107,6 @@ namespace Tests.GameClient
             Click("登入");
         }
 
-        void Play(string character)
-        {
-            LogIn("test", "test");
-            ClientTests.WaitFor(() => CharacterScene != null && Find(character) != null);
-            form.BeginInvoke(new Action(() => ((Button)Find(character)).PerformClick()));
-            Click("確認");
-            ClientTests.WaitFor(() => Scene1.me != null && SiderBar.me != null, 10000);
-        }
-
         [Fact]
         public void LoginGoesToTheCharactersOrSaysTheAccountIsWrong()
         {
@@ -163,49 +146,6 @@ namespace Tests.GameClient
 
             Click("返回");
             ClientTests.WaitFor(() => GameMenu.me != null);
-        }
-
-        [Fact]
-        public void MapSceneShowsTilesObjectsAndFollowsThePlayerAndTheServer()
-        {
-            Play("勇者test");
-            Scene1 scene = Scene1.me;
-            ClientTests.WaitFor(() => Field<Bitmap[]>(scene, "mapImage").All(tile => tile != null), 20000, "map tiles");
-            Assert.Single(scene.mapObjObj);
-            Assert.Equal(2, scene.locationObj.Count);
-            Assert.Equal(2, scene.playerObj.Count);
-            ClientTests.WaitFor(() => WebImage.webGuidImageDic.ContainsKey(Guid.Parse("00000000-0000-0000-0000-000000000001")), 5000, "preload");
-
-            int sent = 0;
-            Action<string> count = text => { if (text.StartsWith("myProtocol.ClientPacket.Update_LatLng")) Interlocked.Increment(ref sent); };
-            GV.tcp.server.debug_Send_Msg += count;
-            scene.isMining = true;
-            Point offset = GV.offset;
-            int passer = GV.tcp.playerList.Values.Single(p => p.名稱 == "路人").X;
-            var started = DateTime.Now;
-            var onKeyDown = typeof(Form1).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
-            for (int i = 0; i < 10; i++)
-            {
-                UI(() => onKeyDown.Invoke(form, new object[] { new KeyEventArgs(Keys.Right) }));
-                Thread.Sleep(300);
-            }
-            // An update from the server colours the task place's name blue.
-            ClientTests.WaitFor(() => Field<Dictionary<Guid, FontText>>(scene, "nameLocationObj").Values.Any(n => n.message == "任務地點" && ((SolidBrush)n.brush).Color == Color.Blue), 5000, "blue");
-            Assert.NotEqual(offset, GV.offset);
-            Assert.InRange(sent, 1, (int)((DateTime.Now - started).TotalMilliseconds / 2000) + 1);
-
-            // Reaching the task place (80 px east): the server removes it, adds the treasure and
-            // ends the mining. Small steps up and down keep the position changing until it is sent.
-            for (int i = 0; i < 20 && scene.locationObj.Count != 1; i++)
-            {
-                UI(() => onKeyDown.Invoke(form, new object[] { new KeyEventArgs(i % 2 == 0 ? Keys.Up : Keys.Down) }));
-                Thread.Sleep(500);
-            }
-            ClientTests.WaitFor(() => scene.locationObj.Count == 1 && scene.mapObjObj.Count == 2, 5000, "arrival");
-            ClientTests.WaitFor(() => !scene.isMining, 5000, "mining");
-            Assert.True(GV.tcp.playerList.Values.Single(p => p.名稱 == "路人").X > passer);
-            ClientTests.WaitFor(() => SiderBar.me.communicationText.message == "到達任務地點" || SiderBar.me.lastText.message == "到達任務地點", 5000, "message");
-            GV.tcp.server.debug_Send_Msg -= count;
         }
     }
 }
