@@ -17,7 +17,21 @@ namespace Tests.GameClient
 {
     // The client keeps its state in statics (GV, GDI), so its tests run one at a time.
     [CollectionDefinition("Client", DisableParallelization = true)]
-    public class ClientCollection { }
+    public class ClientCollection : ICollectionFixture<NoSoundDevice> { }
+
+    /// <summary>
+    /// Where ALSA finds no sound device, Mono's SoundPlayer spins for ever and starves the thread
+    /// pool that HttpWebRequest needs: the client's sounds go to ALSA's null device.
+    /// </summary>
+    public class NoSoundDevice
+    {
+        public NoSoundDevice()
+        {
+            string config = Path.GetTempFileName();
+            File.WriteAllText(config, "pcm.!default { type null }\n");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", config);
+        }
+    }
 
     /// <summary>
     /// The site's image.aspx as the test config's ImageSiteUrl names it: known ids answer a 3 x 3
@@ -156,7 +170,7 @@ namespace Tests.GameClient
             ui.SetApartmentState(ApartmentState.STA);
             Gps.Latitude = null;
             ui.Start();
-            WaitFor(() => GameMenu.me != null && form.IsHandleCreated);
+            WaitFor(() => form != null && GameMenu.me != null && form.IsHandleCreated);
             WaitFor(() => GV.tcp.networkText.message.StartsWith("嘗試連線伺服器"));
 
             // C3: no GPS fix yet.

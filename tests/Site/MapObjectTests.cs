@@ -80,6 +80,8 @@ namespace Tests.Site
         }
     }
 
+    // GMap's test serves the test config's MapServiceUrl port, which the online client's tests use too.
+    [Collection("Client")]
     public class MapHelperTests
     {
         [Fact]

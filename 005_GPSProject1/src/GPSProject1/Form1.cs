@@ -103,9 +103,10 @@ namespace GPSProject1
             }
             catch (Exception)
             {
-                // The server has gone, unless a reconnect has already replaced this thread: the
-                // login screen tries again.
-                if (RxThread == Thread.CurrentThread)
+                // The server has gone, unless a reconnect has already replaced this thread or is
+                // aborting it (on Mono the abort can surface as a socket error): the login screen
+                // tries again.
+                if (RxThread == Thread.CurrentThread && (Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) == 0)
                 {
                     GV.tcp.networkText.message = "與伺服器斷線";
                     RxThread = null;
