@@ -229,6 +229,15 @@ namespace Tests.GameClient
             Assert.True(GV.tcp.playerList.Values.Single(p => p.名稱 == "路人").X > passer);
             ClientTests.WaitFor(() => SiderBar.me.communicationText.message == "到達任務地點" || SiderBar.me.lastText.message == "到達任務地點", 5000, "message");
             GV.tcp.server.debug_Send_Msg -= count;
+
+            // A tile width further east the columns shift: the centre tile is the old east one.
+            double centre = Field<double[]>(scene, "mapLong")[4];
+            for (int i = 0; i < 31; i++)
+            {
+                UI(() => onKeyDown.Invoke(form, new object[] { new KeyEventArgs(Keys.Right) }));
+                Thread.Sleep(40);
+            }
+            ClientTests.WaitFor(() => Field<double[]>(scene, "mapLong")[4] > centre, 5000, "tile shift");
             WaitForTiles(scene);
         }
 
