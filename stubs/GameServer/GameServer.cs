@@ -4,8 +4,8 @@
 // settings, each account's characters with attributes, a few map objects, places (one a task place)
 // and another player around the character, tasks with steps and rewards, and each character's
 // accepted tasks. Positions go out as X, Y in the site's pixel space (latlng.getPoint, zoom 19).
-// Unasked, it sends a welcome ServerMsg and preload_Img when a character enters the map, and
-// play_Music, a ServerMsg and re_Mining when a character comes near the task place.
+// Unasked, it sends preload_Img when a character enters the map, and play_Music, a ServerMsg and
+// re_Mining when a character comes near the task place.
 // Start: mono GameServer.exe [port]
 using System;
 using System.Collections.Generic;
@@ -106,7 +106,6 @@ static class GameServer
             s.other = new 玩家 { 物件id = Guid.NewGuid(), 圖片id = imageIds[0], 名稱 = "路人", X = s.start.X - 60, Y = s.start.Y + 40, Width = 32, Height = 32 };
             if (!accepted.ContainsKey(s.player.玩家id)) accepted[s.player.玩家id] = new List<任務>();
             sender.Send(MapAround(s));
-            sender.Send(new ServerMsg { Msg = "歡迎來到地圖, " + s.player.玩家名稱 });
             sender.Send(new preload_Img { 圖片id = imageIds });
         };
         server.e_Update_LatLng += (sender, p) =>

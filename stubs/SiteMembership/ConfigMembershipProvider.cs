@@ -39,14 +39,6 @@ namespace SiteMembership
                 DateTime.MinValue, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue);
         }
 
-        public override MembershipUser GetUser(object providerUserKey, bool userIsOnline)
-        {
-            foreach (string[] user in users.Values)
-                if (new Guid(user[2]).Equals(providerUserKey))
-                    return GetUser(user[0], userIsOnline);
-            return null;
-        }
-
         public override string ApplicationName { get; set; }
         public override bool EnablePasswordReset { get { return false; } }
         public override bool EnablePasswordRetrieval { get { return false; } }
@@ -68,6 +60,7 @@ namespace SiteMembership
         public override MembershipUserCollection FindUsersByName(string usernameToMatch, int pageIndex, int pageSize, out int totalRecords) { throw new NotSupportedException(); }
         public override MembershipUserCollection GetAllUsers(int pageIndex, int pageSize, out int totalRecords) { throw new NotSupportedException(); }
         public override int GetNumberOfUsersOnline() { throw new NotSupportedException(); }
+        public override MembershipUser GetUser(object providerUserKey, bool userIsOnline) { throw new NotSupportedException(); }
         public override string GetPassword(string username, string answer) { throw new NotSupportedException(); }
         public override string GetUserNameByEmail(string email) { throw new NotSupportedException(); }
         public override string ResetPassword(string username, string answer) { throw new NotSupportedException(); }

@@ -94,7 +94,7 @@ namespace GPSProject1
 
         /// <summary>
         /// Loops the music on a thread of its own (a looping SoundPlayer would hold a thread-pool
-        /// thread for good); a machine without sound plays nothing.
+        /// thread for good).
         /// </summary>
         public static void PlayMusic(Musics name)
         {
