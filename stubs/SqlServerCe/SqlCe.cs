@@ -142,6 +142,7 @@ namespace System.Data.SqlServerCe
         public override double GetDouble(int ordinal) { return inner.GetDouble(ordinal); }
         public override System.Collections.IEnumerator GetEnumerator() { return inner.GetEnumerator(); }
         public override Type GetFieldType(int ordinal) { return inner.GetFieldType(ordinal); }
+        public override DataTable GetSchemaTable() { return inner.GetSchemaTable(); }
         public override float GetFloat(int ordinal) { return inner.GetFloat(ordinal); }
         public override Guid GetGuid(int ordinal) { return inner.GetGuid(ordinal); }
         public override short GetInt16(int ordinal) { return inner.GetInt16(ordinal); }

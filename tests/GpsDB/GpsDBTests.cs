@@ -49,6 +49,7 @@ namespace Tests.GpsDB
             var image = new 圖片清單 { 圖片id = Guid.NewGuid(), 名稱 = "樹", 圖片路徑 = "images/樹.png", 上傳時間 = DateTime.Now };
             var first = new 任務清單 { 任務id = Guid.NewGuid(), 任務主旨 = "送信", 任務說明 = "把信送到車站" };
             var second = new 任務清單 { 任務id = Guid.NewGuid(), 任務主旨 = "尋寶", 任務說明 = "找到寶箱" };
+            first.玩家資料 = new 玩家資料 { 玩家id = Guid.NewGuid(), UserId = Guid.NewGuid(), 玩家名稱 = "阿明" };
             using (var db = new myLinqDataContext())
             {
                 db.圖片清單.InsertOnSubmit(image);
@@ -57,6 +58,7 @@ namespace Tests.GpsDB
                 db.地圖物件.InsertOnSubmit(Place("公園", 20, image.圖片id));
                 db.任務清單.InsertOnSubmit(first);
                 db.SubmitChanges();
+                second.玩家資料 = first.玩家資料;
                 db.任務清單.InsertOnSubmit(second);
                 db.SubmitChanges();
             }
@@ -72,6 +74,11 @@ namespace Tests.GpsDB
                 Assert.Equal(new[] { "公園", "老樹" }, db.地圖物件.Where(o => o.X > 15).OrderBy(o => o.X).Select(o => o.名稱).ToArray());
                 Assert.Equal("車站", db.地圖物件.OrderBy(o => o.Y).First().名稱);
                 Assert.Equal(second.任務編號, db.任務清單.Single(t => t.任務主旨 == "尋寶").任務編號);
+                // Reading the publisher while the task query is still being read.
+                var lines = new System.Collections.Generic.List<string>();
+                foreach (var t in db.任務清單.OrderBy(t => t.任務編號))
+                    lines.Add(t.任務主旨 + " " + t.玩家資料.玩家名稱);
+                Assert.Equal(new[] { "送信 阿明", "尋寶 阿明" }, lines);
             }
         }
     }
