@@ -52,6 +52,26 @@ namespace Tests.Site
             Assert.DoesNotContain("<td>" + deleted + "</td>", browser.Html);
             Assert.Contains("<td>" + kept + "</td>", browser.Html);
             Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 任務清單 WHERE 任務id = '" + deleted + "'"));
+
+            // The three links list all, published and draft tasks with the publisher's 玩家名稱.
+            Guid posted = Task("護送"), draft = Task("採集"), player = Guid.NewGuid();
+            Execute("INSERT INTO 玩家資料 (玩家id, UserId, 玩家名稱) VALUES (@p0, @p1, '阿明')", player, Guid.NewGuid());
+            Execute("UPDATE 任務清單 SET 發布者id = @p0 WHERE 任務id IN (@p1, @p2, @p3)", player, kept, posted, draft);
+            Execute("INSERT INTO 發布任務 (任務id, 發布時間, 發布截止時間, 發布數量, 剩餘數量) VALUES (@p0, @p1, @p1, 5, -1)", posted, DateTime.Now);
+            Execute("INSERT INTO 暫存任務 (任務id, 更新日期) VALUES (@p0, @p1)", draft, DateTime.Now);
+            Func<Guid, string, string> row = (id, subject) => "<td>" + id + "</td><td>" + site.Scalar("SELECT 任務編號 FROM 任務清單 WHERE 任務id = '" + id + "'") + "</td><td>" + subject + "</td><td>阿明</td>";
+            browser.PostBack("LinkButton1");
+            Assert.Contains(row(kept, "送信"), browser.Html);
+            Assert.Contains(row(posted, "護送"), browser.Html);
+            Assert.Contains(row(draft, "採集"), browser.Html);
+            browser.PostBack("LinkButton2");
+            Assert.Contains(row(posted, "護送"), browser.Html);
+            Assert.DoesNotContain("<td>" + kept + "</td>", browser.Html);
+            Assert.DoesNotContain("<td>" + draft + "</td>", browser.Html);
+            browser.PostBack("LinkButton3");
+            Assert.Contains(row(draft, "採集"), browser.Html);
+            Assert.DoesNotContain("<td>" + kept + "</td>", browser.Html);
+            Assert.DoesNotContain("<td>" + posted + "</td>", browser.Html);
         }
 
         [Fact]
