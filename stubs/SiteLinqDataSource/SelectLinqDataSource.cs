@@ -3,6 +3,7 @@
 // context's table named by TableName and applies the Select text with System.Linq.Dynamic.Core;
 // with no Select it does what Mono's view does. Members that the .NET reference assemblies
 // declare on ContextDataSource(View), classes Mono lacks, are read by reflection only.
+using System;
 using System.Collections;
 using System.Linq;
 using System.Linq.Dynamic.Core;
@@ -35,7 +36,7 @@ namespace SiteLinqDataSource
             if (string.IsNullOrEmpty(owner.Select))
                 return base.ExecuteSelect(arguments);
             string contextTypeName = (string)owner.GetType().GetProperty("ContextTypeName").GetValue(owner, null);
-            object context = System.Activator.CreateInstance(BuildManager.GetType(contextTypeName, true));
+            object context = Activator.CreateInstance(BuildManager.GetType(contextTypeName, true));
             var table = (IQueryable)context.GetType().GetProperty(owner.TableName).GetValue(context, null);
             return table.Select(owner.Select);
         }

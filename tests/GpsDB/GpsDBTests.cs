@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -75,7 +76,7 @@ namespace Tests.GpsDB
                 Assert.Equal("車站", db.地圖物件.OrderBy(o => o.Y).First().名稱);
                 Assert.Equal(second.任務編號, db.任務清單.Single(t => t.任務主旨 == "尋寶").任務編號);
                 // Reading the publisher while the task query is still being read.
-                var lines = new System.Collections.Generic.List<string>();
+                var lines = new List<string>();
                 foreach (var t in db.任務清單.OrderBy(t => t.任務編號))
                     lines.Add(t.任務主旨 + " " + t.玩家資料.玩家名稱);
                 Assert.Equal(new[] { "送信 阿明", "尋寶 阿明" }, lines);
