@@ -156,6 +156,33 @@ namespace Tests.GameClient
             return form.Controls.Cast<Control>().First(c => c.Text == text && c.Visible);
         }
 
+        // The first map update that the character scene gets may lack a list: the map scene starts
+        // with it empty.
+        [Fact]
+        public void AMapUpdateWithoutPlayersTakesTheCharacterSceneToTheMap()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            GV.tcp = new TCP();
+            Scene1.me = null;
+            GDI.currentSceneState = GDI.SceneState.InputPlayerName;
+            Assert.True(GV.tcp.Start(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port));
+            using (var peer = listener.AcceptTcpClient())
+            {
+                listener.Stop();
+                new client::myProtocol.Server(peer.GetStream()).Send(new client::myProtocol.ServerPacket.Update_Map_Object
+                {
+                    Map_Object = new[] { new client::myProtocol.ServerPacket.地圖物件 { 物件id = Guid.NewGuid(), 名稱 = "樹" } },
+                    Locations = new client::myProtocol.ServerPacket.一般地點[0]
+                });
+                GV.tcp.server.Read();
+            }
+            Assert.Equal(GDI.SceneState.Scene1, GDI.currentSceneState);
+            Assert.Single(GV.tcp.mapObjList);
+            Assert.Empty(GV.tcp.playerList);
+            GV.tcp.CloseSocket();
+        }
+
         // The login screen as the program starts it: status line, connecting by itself, editing the
         // remote address, login refused before a GPS fix and before a connection, and 離開.
         [Fact]
@@ -198,6 +225,16 @@ namespace Tests.GameClient
             }));
             Assert.Equal("127.0.0.9", GV.remoteHostIP.ToString());
             Assert.Equal(21, GV.remoteHostPort);
+            // A tap elsewhere while the editor is closed commits nothing and keeps the connection.
+            WaitFor(() => !GV.isRequireReStartConnect);
+            bool reconnect = true;
+            form.Invoke(new Action(() =>
+            {
+                GV.mousePosition = new Point(5, 5);
+                GameMenu.me.OnMouseDown();
+                reconnect = GV.isRequireReStartConnect;
+            }));
+            Assert.False(reconnect);
             form.BeginInvoke(new Action(() =>
             {
                 GV.mousePosition = Point.Round(new PointF(remote.X + 20, remote.Y + 10));

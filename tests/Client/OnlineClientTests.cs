@@ -199,8 +199,12 @@ namespace Tests.GameClient
             // preload_Img starts the loads of the ids it names.
             ClientTests.WaitFor(() => WebImage.webGuidImageDic.ContainsKey(Guid.Parse("00000000-0000-0000-0000-000000000001")), 5000, "preload");
 
+            // The task place's name is blue.
+            ClientTests.WaitFor(() => Read(() => Field<Dictionary<Guid, FontText>>(scene, "nameLocationObj").Values.Any(n => n.message == "任務地點" && ((SolidBrush)n.brush).Color == Color.Blue)), 5000, "blue");
+
             int sent = 0;
-            Action<string> count = text => { if (text.StartsWith("myProtocol.ClientPacket.Update_LatLng")) Interlocked.Increment(ref sent); };
+            string lastSent = null;
+            Action<string> count = text => { if (text.StartsWith("myProtocol.ClientPacket.Update_LatLng")) { Interlocked.Increment(ref sent); lastSent = text; } };
             GV.tcp.server.debug_Send_Msg += count;
             scene.isMining = true;
             Point offset = GV.offset;
@@ -212,9 +216,9 @@ namespace Tests.GameClient
                 UI(() => onKeyDown.Invoke(form, new object[] { new KeyEventArgs(Keys.Right) }));
                 Thread.Sleep(300);
             }
-            // An update from the server colours the task place's name blue.
-            ClientTests.WaitFor(() => Read(() => Field<Dictionary<Guid, FontText>>(scene, "nameLocationObj").Values.Any(n => n.message == "任務地點" && ((SolidBrush)n.brush).Color == Color.Blue)), 5000, "blue");
             Assert.NotEqual(offset, GV.offset);
+            // The position reached last goes out too, once the delay has passed.
+            ClientTests.WaitFor(() => lastSent != null && lastSent.Contains("<NowLng>" + System.Xml.XmlConvert.ToString(GV.fakeLongitude) + "</NowLng>"), 5000, "last position");
             Assert.InRange(sent, 1, (int)((DateTime.Now - started).TotalMilliseconds / 2000) + 1);
 
             // Reaching the task place (80 px east): the server removes it, adds the treasure and

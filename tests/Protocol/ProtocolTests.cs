@@ -1,8 +1,10 @@
+extern alias client;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 using myProtocol;
 using Xunit;
 using CP = myProtocol.ClientPacket;
@@ -91,13 +93,44 @@ namespace Tests.Protocol
             raw.Write("myProtocol.ClientPacket.No_Such_Packet\n<x/>\n");
             raw.Write("myProtocol.ClientPacket.Check_User\n<Check_User><帳號>broken\n");
             raw.Flush();
+            client.Send(new CP.Create_User { 玩家名稱 = "n" });
             client.Send(new CP.Check_User { 帳號 = "good" });
 
+            // The bad XML's type is dropped with it, so the next packet is read whatever its type.
+            Assert.IsType<CP.Create_User>(server.Read());
             var read = Assert.IsType<CP.Check_User>(server.Read());
             Assert.Equal("good", read.帳號);
             Assert.Contains(errors, e => e.Contains("ErrorNo(0001)"));
             Assert.Contains(errors, e => e.Contains("ErrorNo(0002)"));
-            Assert.Equal(new[] { "Check_User" }, raised);
+            Assert.Equal(new[] { "Create_User", "Check_User" }, raised);
+
+            // The other end closes after a type line: Read ends instead of reading the end for ever.
+            raw.Write("myProtocol.ClientPacket.Check_User\n");
+            raw.Flush();
+            clientSide.Close();
+            var end = Task.Run(() => Assert.Throws<EndOfStreamException>(() => server.Read()));
+            Assert.True(end.Wait(5000), "Read spins at the end of the stream");
+        }
+
+        // The client's own copy of the protocol (005) reads on the same way.
+        [Fact]
+        public void ClientCopyDropsBadXmlWithItsTypeAndEndsAtTheEndOfTheStream()
+        {
+            var copy = new client::myProtocol.Client(clientSide.GetStream());
+            var peer = new client::myProtocol.Server(serverSide.GetStream());
+            var raw = new StreamWriter(serverSide.GetStream());
+            raw.Write("myProtocol.ServerPacket.re_Check_User\n<re_Check_User><isLogined>broken\n");
+            raw.Flush();
+            peer.Send(new client::myProtocol.ServerPacket.ServerMsg { Msg = "hi" });
+            peer.Send(new client::myProtocol.ServerPacket.re_Check_User { isLogined = true });
+            Assert.Equal("hi", Assert.IsType<client::myProtocol.ServerPacket.ServerMsg>(copy.Read()).Msg);
+            Assert.IsType<client::myProtocol.ServerPacket.re_Check_User>(copy.Read());
+
+            raw.Write("myProtocol.ServerPacket.ServerMsg\n");
+            raw.Flush();
+            serverSide.Close();
+            var end = Task.Run(() => Assert.ThrowsAny<Exception>(() => copy.Read()));
+            Assert.True(end.Wait(5000), "Read spins at the end of the stream");
         }
     }
 }

@@ -327,8 +327,8 @@ namespace GPSProject1
         public void OnMouseDown()
         {
 
-            // A tap on the remote address text opens the editor; a tap anywhere else commits and
-            // closes it.
+            // A tap on the remote address text opens the editor; while it is open, a tap anywhere
+            // else commits and closes it.
             if (GV.Collision(remoteHost.destRectF))
             {
                 remoteTextBox.Text = GV.remoteHostIP + ":" + GV.remoteHostPort;
@@ -337,7 +337,7 @@ namespace GPSProject1
                 remoteTextBox.Visible = true;
 
             }
-            else
+            else if (remoteTextBox.Visible)
             {
                 setRemoteIP();
 

@@ -262,6 +262,7 @@ namespace GPSProject1
             deleteButton = null;
 
             backGroundImage.Dispose();  backGroundImage = null;
+            subG.Dispose();   subG = null;
             transBack.Dispose();   transBack = null;
             
             // Setting the label to null also stops Draw from painting it.

@@ -11,7 +11,7 @@ namespace GPSProject1
         /// <summary>
         /// 應用程式的主要進入點。
         /// </summary>
-        [MTAThread]
+        [STAThread]
         static void Main()
         {
             using (Form1 form = new Form1())

@@ -30,6 +30,8 @@ namespace GPSProject1
             public AsyImageThread(Guid imageGuId)
             {
                 Guid outGuId;
+                // The UI thread adds ids while download threads remove theirs, so both take the lock.
+                lock (runningGuid)
                 if (!runningGuid.TryGetValue(imageGuId, out outGuId)) //如果Dictionary中找不到此Guid(表示該物件後來未再出現過)
                 {
                     runningGuid.Add(imageGuId, imageGuId);                                 //將GUID加入Dictionary中登記
@@ -43,7 +45,8 @@ namespace GPSProject1
             private void AsyGetImage()
             {
                 WebImage.getWebImage(imageGuid);                                            //向WebImage要求下載該圖片ID的圖片
-                runningGuid.Remove(imageGuid);                                              //該Guid已登記完成，所以正式將此Guid除名
+                lock (runningGuid)
+                    runningGuid.Remove(imageGuid);                                          //該Guid已登記完成，所以正式將此Guid除名
             }
         }
 
@@ -357,10 +360,11 @@ namespace GPSProject1
                         upLngLat.NowLat = GV.fakeLatitude;
                         GV.tcp.server.Send(upLngLat);
                         lastLngLatSendTime = Environment.TickCount;
+                        // Recorded only once sent, so a position held back by the delay goes out
+                        // on a later frame even when the player has stopped.
+                        lastPointD.X = GV.fakeLongitude;
+                        lastPointD.Y = GV.fakeLatitude;
                     }
-                    // Recorded whether or not a packet went out this frame.
-                    lastPointD.X = GV.fakeLongitude;
-                    lastPointD.Y = GV.fakeLatitude;
                 }
             }
             lastPoint = new Point(GV.fakeLongitudePoint, GV.fakeLatitudePoint);
@@ -485,7 +489,7 @@ namespace GPSProject1
                     ),
                     new Rectangle(0, 0, 50, 50), Color.White, true));
                 locationObj[guid].imageGuid = temp.圖片id;
-                nameLocationObj.Add(guid, new FontText(temp.名稱, 12, new RectangleF(locationObj[guid].destRect.X, locationObj[guid].destRect.Y + locationObj[guid].destRect.Height, 20 * temp.名稱.Length, 20), Color.Yellow));
+                nameLocationObj.Add(guid, new FontText(temp.名稱, 12, new RectangleF(locationObj[guid].destRect.X, locationObj[guid].destRect.Y + locationObj[guid].destRect.Height, 20 * temp.名稱.Length, 20), temp.is任務地點 ? Color.Blue : Color.Yellow));
                 nameLocationObj[guid].font = new Font(FontFamily.GenericMonospace, 12, FontStyle.Bold);
             }
             else if (mapobjtype == typeof(ServerPacket.玩家))

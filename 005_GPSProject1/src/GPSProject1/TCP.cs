@@ -78,6 +78,7 @@ namespace GPSProject1
             }
             catch
             {
+                socket.Close();
                 // The failure text is shown only while Scene1 is the current scene.
                 if (GDI.currentSceneState == GDI.SceneState.Scene1)
                 {
@@ -366,10 +367,11 @@ namespace GPSProject1
                 {
 
                     
-                    // ToDictionary throws if two objects share one 物件id.
-                    this.mapObjList = packet.Map_Object.ToDictionary(a => a.物件id);
-                    this.placeList = packet.Locations.ToDictionary(a => a.物件id);
-                    this.playerList = packet.Players.ToDictionary(a => a.物件id);
+                    // ToDictionary throws if two objects share one 物件id. A list the packet lacks
+                    // starts empty.
+                    this.mapObjList = (packet.Map_Object ?? new 地圖物件[0]).ToDictionary(a => a.物件id);
+                    this.placeList = (packet.Locations ?? new 一般地點[0]).ToDictionary(a => a.物件id);
+                    this.playerList = (packet.Players ?? new 玩家[0]).ToDictionary(a => a.物件id);
 
                     SystemSounds.Exclamation.Play();
                     GDI.currentSceneState = GDI.SceneState.Scene1;
@@ -378,8 +380,9 @@ namespace GPSProject1
         }
 
         /// <summary>
-        /// server is cleared with the socket, so login is refused until the next connect; if
-        /// Shutdown throws, both fields keep their old values.
+        /// server is cleared with the socket, so login is refused until the next connect; a
+        /// Shutdown that throws, as on a socket that never connected, is shown and the socket is
+        /// closed all the same.
         /// </summary>
         public void CloseSocket()
         {
@@ -388,14 +391,14 @@ namespace GPSProject1
                 try
                 {
                     socket.Shutdown(SocketShutdown.Both);
-                    socket.Close();
-                    socket = null;
-                    server = null;
                 }
                 catch (Exception e)
                 {
                     networkText.message = e.Message;
                 }
+                socket.Close();
+                socket = null;
+                server = null;
                 
             }
         }

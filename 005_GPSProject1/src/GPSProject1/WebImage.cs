@@ -36,8 +36,12 @@ namespace GPSProject1
                     {
                         using (WebStream = WD.GetResponseStream())
                         {
-                            result = new Bitmap(WebStream);
-                            webGuidImageDic.Add(guid,result);
+                            // A copy, since the stream closes here and a Bitmap reads its stream for as
+                            // long as it lives. Download threads add at the same time, under the lock.
+                            using (Bitmap downloaded = new Bitmap(WebStream))
+                                result = new Bitmap(downloaded);
+                            lock (webGuidImageDic)
+                                webGuidImageDic.Add(guid,result);
                         }
                         WD.Close();
                     }

@@ -106,14 +106,15 @@ namespace myProtocol
                 string xmlString = SR.ReadLine();
                 if (debug_Receive_Msg != null)
                     debug_Receive_Msg(packetTypeString + "\n" + xmlString + "\n");
-                // A line that fails to deserialize is reported and dropped. The type is kept, so
-                // the next line is read as XML of that same type.
+                // A line that fails to deserialize is reported and dropped with its type, so the
+                // next line is read as a type name.
                 try
                 {
                     Packet = getObject(packetTypeType, xmlString);
                 }catch( Exception err )
                 {
                     Packet = null;
+                    packetTypeType = null;
                     if (debug_Error_Msg != null)                    
                         debug_Error_Msg(err.ToString() + "\t ErrorNo(0002)" + "\n");                        
                 }
