@@ -67,27 +67,34 @@ public static class GMap
                 }
             }
         }
+        myimg.Dispose();
         return map;
     }
     private static Bitmap getGmapFromMemory(pixel index)
     {
         Bitmap bitmap;
-        GmapList.TryGetValue(index, out bitmap);
-
-        if (bitmap == null)
+        // The tile threads read the list while requests add to it, so both take its lock.
+        lock (GmapList)
         {
-            bitmap = new Bitmap(256, 256);
-            Graphics img = Graphics.FromImage(bitmap);
+            GmapList.TryGetValue(index, out bitmap);
 
-            Font font = new Font("新細明體", 12f);
-            
-            img.DrawString("載入中", font, Brushes.Black, new PointF(100, 100));
-            img.DrawString("x:" + index.X.ToString() + " y:" + index.Y.ToString(), font, Brushes.Black, new PointF(100, 120));
-            GmapList.Add(new pixel(index.X, index.Y,index.Zoom), bitmap);
-            ParameterizedThreadStart t1 = new ParameterizedThreadStart(updateGmap);
-            Thread a = new Thread(t1);
-            a.Start(index);
-            
+            if (bitmap == null)
+            {
+                bitmap = new Bitmap(256, 256);
+                Graphics img = Graphics.FromImage(bitmap);
+
+                Font font = new Font("新細明體", 12f);
+                
+                img.DrawString("載入中", font, Brushes.Black, new PointF(100, 100));
+                img.DrawString("x:" + index.X.ToString() + " y:" + index.Y.ToString(), font, Brushes.Black, new PointF(100, 120));
+                font.Dispose();
+                img.Dispose();
+                GmapList.Add(new pixel(index.X, index.Y,index.Zoom), bitmap);
+                ParameterizedThreadStart t1 = new ParameterizedThreadStart(updateGmap);
+                Thread a = new Thread(t1);
+                a.Start(index);
+                
+            }
         }
         return bitmap;
     }
@@ -105,7 +112,7 @@ public static class GMap
         string mapService = System.Configuration.ConfigurationManager.AppSettings["MapServiceUrl"] ?? @"http://maps.google.com";
         WebRequest strWebReq = WebRequest.Create(mapService + @"/staticmap?center="+
             latlng.lat.ToString() + "," + latlng.lng.ToString() +
-            @"&zoom=18&maptype=hybrid&size=256x306&sensor=false&key=YOUR_API_KEY");
+            @"&zoom=" + latlng.zoom + @"&maptype=hybrid&size=256x306&sensor=false&key=YOUR_API_KEY");
         WebResponse strWebRes = strWebReq.GetResponse();
         Stream resSteam = strWebRes.GetResponseStream();
         Bitmap map = null;
@@ -115,12 +122,14 @@ public static class GMap
         }
         catch
         {
+            strWebRes.Close();
             return null;
         }
         
         Bitmap map256 = new Bitmap(256, 256);
         Graphics drawImg = Graphics.FromImage(map256);
         drawImg.DrawImage(map, 0, 0);
+        strWebRes.Close();
         return map256;
     }
     private static Bitmap getGmapFromNet(pixel index)
@@ -140,7 +149,8 @@ public static class GMap
         {
             try
             {
-                draw = Graphics.FromImage(GmapList[p]);
+                lock (GmapList)
+                    draw = Graphics.FromImage(GmapList[p]);
                 break;
             }
             catch
@@ -150,11 +160,15 @@ public static class GMap
         }
         try
         {
-            draw.DrawImage(getGmapFromNet(p), 0, 0);
+            // A copy goes out, since getGmapFromNet turns it into a pixel and p stays the tile's key.
+            draw.DrawImage(getGmapFromNet(new pixel(p.X, p.Y, p.Zoom)), 0, 0);
         }
         catch
         {
-
+            // The tile did not arrive: it is dropped, so the next getGmap asks for it again.
+            lock (GmapList)
+                GmapList.Remove(p);
         }
+        draw.Dispose();
     }
 }

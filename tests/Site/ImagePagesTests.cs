@@ -95,10 +95,15 @@ namespace Tests.Site
 
             var rows = Listed(browser.Get("admin/imagelist.aspx"));
             string deleteButton = Regex.Matches(browser.Html, "__doPostBack\\(&#39;(GridView1\\$ctl\\d+\\$ctl\\d+)&#39;").Cast<Match>().Select(m => m.Groups[1].Value).ElementAt(Array.IndexOf(rows, untagged));
+            string listed = browser.Html;
             Assert.DoesNotContain(untagged, Listed(browser.PostBack(deleteButton)));
             Assert.Equal(0L, (long)site.Scalar("SELECT COUNT(*) FROM 圖片清單 WHERE 圖片id = '" + untagged + "'"));
             Assert.False(File.Exists(Path.Combine(site.Root, "uploadimage", untagged + ".png")));
             Assert.Equal(HttpStatusCode.NotFound, browser.GetStatus("image.aspx?id=" + untagged));
+            // The same delete from the list as it was: the list shows the image gone and says the delete failed.
+            browser.Html = listed;
+            Assert.DoesNotContain(untagged, Listed(browser.PostBack(deleteButton)));
+            Assert.Contains("alert('刪除失敗')", browser.Html);
         }
     }
 }

@@ -48,6 +48,9 @@ namespace Tests.Site
             browser.PostBack("", "latlng=", "objname=無點", "icons=" + icon, "Button1=建立");
             browser.Get("admin/newmapobj.aspx");
             browser.PostBack("", "latlng=25.0,121.0", "objname=", "icons=" + icon, "Button1=建立");
+            browser.Get("admin/newmapobj.aspx");
+            browser.PostBack("", "latlng=25.0,121.0", "objname=無寬", "icons=" + icon, "img_width=", "img_height=20", "Button1=建立");
+            Assert.Equal(HttpStatusCode.OK, browser.Last.StatusCode);
             Assert.Equal(count, (long)site.Scalar("SELECT COUNT(*) FROM 地圖物件"));
 
             string places = browser.PageMethod("admin/newmapobj.aspx/getMapObj", "{\"latlng\":null}");
@@ -111,6 +114,7 @@ namespace Tests.Site
         {
             // The map service as the test config's MapServiceUrl names it: a green image of the asked size.
             int requests = 0;
+            string zoom = null;
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:18090/");
             listener.Start();
@@ -122,6 +126,7 @@ namespace Tests.Site
                     {
                         var context = listener.GetContext();
                         Interlocked.Increment(ref requests);
+                        zoom = context.Request.QueryString["zoom"];
                         string[] size = context.Request.QueryString["size"].Split('x');
                         using (var image = new Bitmap(int.Parse(size[0]), int.Parse(size[1])))
                         using (var g = Graphics.FromImage(image))
@@ -147,6 +152,8 @@ namespace Tests.Site
                     Assert.True(DateTime.Now < until);
                     Thread.Sleep(200);
                 }
+                // Tiles are asked for at the zoom they are drawn at.
+                Assert.Equal(center.zoom.ToString(), zoom);
                 Thread.Sleep(500);
                 int fetched = requests;
                 GMap.getGmap(center, 300, 200);

@@ -77,9 +77,13 @@ namespace Tests.Site
         [Fact]
         public void PublishingADraftAddsAPostedTaskAndRemovesTheDraft()
         {
-            Guid draft = Task("尋寶");
+            Guid draft = Task("尋寶"), others = Task("送信"), player = Guid.NewGuid(), other = Guid.NewGuid();
+            Execute("INSERT INTO 玩家資料 (玩家id, UserId, 玩家名稱) VALUES (@p0, @p1, '阿華')", player, new Guid("7a2d3b4f-2222-4d2e-8b66-1c2d3e4f5061"));
+            Execute("INSERT INTO 玩家資料 (玩家id, UserId, 玩家名稱) VALUES (@p0, @p1, '阿明')", other, Guid.NewGuid());
+            Execute("UPDATE 任務清單 SET 發布者id = @p0 WHERE 任務id = @p1", player, draft);
+            Execute("UPDATE 任務清單 SET 發布者id = @p0 WHERE 任務id = @p1", other, others);
             Execute("INSERT INTO 暫存任務 (任務id, 更新日期) VALUES (@p0, @p1)", draft, DateTime.Now);
-            Execute("INSERT INTO 玩家資料 (玩家id, UserId, 玩家名稱) VALUES (@p0, @p1, '阿華')", Guid.NewGuid(), new Guid("7a2d3b4f-2222-4d2e-8b66-1c2d3e4f5061"));
+            Execute("INSERT INTO 暫存任務 (任務id, 更新日期) VALUES (@p0, @p1)", others, DateTime.Now);
             var browser = SignIn("player2", "player2pass");
 
             browser.Get("user/posttask.aspx");
@@ -87,13 +91,30 @@ namespace Tests.Site
             browser.Get("user/posttask.aspx?id=" + Guid.NewGuid());
             Assert.EndsWith("/user/Default.aspx", browser.Last.RequestMessage.RequestUri.AbsolutePath);
 
+            // Another player's draft is neither shown nor published.
+            browser.Get("user/posttask.aspx?id=" + others);
+            Assert.EndsWith("/user/Default.aspx", browser.Last.RequestMessage.RequestUri.AbsolutePath);
+
             browser.Get("user/posttask.aspx?id=" + draft);
             long number = Convert.ToInt64(site.Scalar("SELECT 任務編號 FROM 任務清單 WHERE 任務id = '" + draft + "'"));
             Assert.Matches("<legend>\\s*\\(" + number + "\\)尋寶\\s*</legend>", browser.Html);
-            browser.PostBack("", "DropDownList2=7", "DropDownList1=5", "Button1=發布");
-            Assert.Equal("/Default.aspx", browser.Last.RequestMessage.RequestUri.AbsolutePath);
+            string form = browser.Html;
+            Func<Guid, string> publish = id =>
+            {
+                browser.Html = form;
+                browser.Last.RequestMessage.RequestUri = new Uri(SiteHost.Url + "user/posttask.aspx?id=" + id);
+                browser.PostBack("", "DropDownList2=7", "DropDownList1=5", "Button1=發布");
+                return browser.Last.RequestMessage.RequestUri.AbsolutePath;
+            };
+            Assert.Equal("/user/Default.aspx", publish(others));
+            Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 發布任務 WHERE 任務id = '" + others + "'"));
+            Assert.Equal(1L, site.Scalar("SELECT COUNT(*) FROM 暫存任務 WHERE 任務id = '" + others + "'"));
+
+            Assert.Equal("/Default.aspx", publish(draft));
             Assert.Equal("5|-1|7", site.Scalar("SELECT 發布數量 || '|' || 剩餘數量 || '|' || CAST(ROUND(julianday(發布截止時間) - julianday(發布時間)) AS INTEGER) FROM 發布任務 WHERE 任務id = '" + draft + "'"));
             Assert.Equal(0L, site.Scalar("SELECT COUNT(*) FROM 暫存任務 WHERE 任務id = '" + draft + "'"));
+            // The same form sent again finds no draft.
+            Assert.Equal("/user/Default.aspx", publish(draft));
         }
 
         [Fact]

@@ -126,6 +126,9 @@ namespace NorsaVex.admin
                         }
                         catch
                         {
+                            // The list is bound again, so it shows what is left, and the admin is told.
+                            this.GridView1.DataBind();
+                            ClientScript.RegisterStartupScript(GetType(), "DeleteImage", "alert('刪除失敗');", true);
                         }
                     }
                     break;

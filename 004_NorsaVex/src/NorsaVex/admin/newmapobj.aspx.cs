@@ -21,17 +21,14 @@ namespace NorsaVex.admin
         }
         protected void Button1_Click(object sender, EventArgs e)
         {
-            // Both the hidden "lat,lng" value and a name are required. Without them the click
-            // saves nothing and the page just posts back.
-            if (latlng.Value != "" && objname.Text != "" )
+            // The hidden "lat,lng" value, a name and a whole-number width and height are required.
+            // Without them the click saves nothing and the page just posts back.
+            int width, height;
+            if (latlng.Value != "" && objname.Text != "" && int.TryParse(img_width.Text, out width) && int.TryParse(img_height.Text, out height))
             {
                 double lat = Convert.ToDouble( latlng.Value.Split(',')[0]);
                 double lng = Convert.ToDouble(latlng.Value.Split(',')[1]);
 
-                // Empty or non-numeric size text throws FormatException, because only latlng and
-                // objname are checked above.
-                int width = Convert.ToInt32(img_width.Text);
-                int height = Convert.ToInt32(img_height.Text);
                 latlng latlng1 = new latlng(lat,lng);
 
                 pixel pp = latlng1.getPoint();

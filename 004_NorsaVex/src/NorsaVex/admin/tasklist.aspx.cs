@@ -32,7 +32,9 @@ namespace NorsaVex.admin
                 (from a in db.任務清單
                  where a.任務id == id
                  select a).FirstOrDefault();
-            db.任務清單.DeleteOnSubmit(任務);
+            // Another request may have removed it already.
+            if (任務 != null)
+                db.任務清單.DeleteOnSubmit(任務);
 
             db.SubmitChanges();
             this.GridView1.DataBind();

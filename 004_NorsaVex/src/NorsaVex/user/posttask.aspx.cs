@@ -28,6 +28,7 @@ namespace NorsaVex.user
             {
                 暫存任務 暫存任務 = (from a in db.暫存任務
                                     where a.任務id.ToString() == Request.QueryString["id"].ToString()
+                                    && a.任務清單.玩家資料.UserId == (Guid)Membership.GetUser(User.Identity.Name).ProviderUserKey
                                     select a).FirstOrDefault();
                 if (暫存任務 == null)
                     Response.Redirect("~/user/Default.aspx");
@@ -40,7 +41,10 @@ namespace NorsaVex.user
         {
             暫存任務 暫存任務 = (from a in db.暫存任務
                                 where a.任務id.ToString() == Request.QueryString["id"].ToString()
+                                && a.任務清單.玩家資料.UserId == (Guid)Membership.GetUser(User.Identity.Name).ProviderUserKey
                                 select a).FirstOrDefault();
+            if (暫存任務 == null)
+                Response.Redirect("~/user/Default.aspx");
             任務清單 任務 = 暫存任務.任務清單;
             任務.發布任務 = new 發布任務
             {

@@ -77,7 +77,7 @@ namespace NorsaVex.admin.swfupload
                     grph = Graphics.FromImage(target);
 
                     // 先做刷上底色 目標圖檔會先換成黑色
-                    grph.FillRectangle(new SolidBrush(Color.Black), new Rectangle(0, 0, target_w, target_h));
+                    grph.FillRectangle(Brushes.Black, new Rectangle(0, 0, target_w, target_h));
                     // 設定目標要欣賞的左上角位置
                     int left_x = (target_w - resize_w) / 2;
                     int left_y = (target_h - resize_h) / 2;
@@ -101,7 +101,7 @@ namespace NorsaVex.admin.swfupload
 
                     FileStream fs = new FileStream(Server .MapPath(MapPath ), FileMode.Create);
                     BinaryWriter writer = new BinaryWriter(fs);
-                    writer.Write(ms.GetBuffer());
+                    writer.Write(ms.ToArray());
                     writer.Close();
                     fs.Close();
 
@@ -141,7 +141,7 @@ namespace NorsaVex.admin.swfupload
 
                     FileStream fs = new FileStream(Server.MapPath(MapPath), FileMode.Create);
                     BinaryWriter writer = new BinaryWriter(fs);
-                    writer.Write(ms.GetBuffer());
+                    writer.Write(ms.ToArray());
                     writer.Close();
                     fs.Close();
 
