@@ -222,12 +222,7 @@ namespace Tests.GameClient
             Assert.InRange(sent, 1, (int)((DateTime.Now - started).TotalMilliseconds / 2000) + 1);
 
             // Reaching the task place (80 px east): the server removes it, adds the treasure and
-            // ends the mining. Small steps up and down keep the position changing until it is sent.
-            for (int i = 0; i < 20 && scene.locationObj.Count != 1; i++)
-            {
-                UI(() => onKeyDown.Invoke(form, new object[] { new KeyEventArgs(i % 2 == 0 ? Keys.Up : Keys.Down) }));
-                Thread.Sleep(500);
-            }
+            // ends the mining.
             ClientTests.WaitFor(() => scene.locationObj.Count == 1 && scene.mapObjObj.Count == 2, 5000, "arrival");
             ClientTests.WaitFor(() => !scene.isMining, 5000, "mining");
             Assert.True(GV.tcp.playerList.Values.Single(p => p.名稱 == "路人").X > passer);
