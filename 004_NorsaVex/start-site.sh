@@ -5,6 +5,6 @@
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 mkdir -p "$here/site/App_Data"
-[ -f "$here/site/App_Data/GpsDB.sdf" ] || sqlite3 "$here/site/App_Data/GpsDB.sdf" < "$here/../006_GOGServer/GpsDB.sql"
+[ -f "$here/site/App_Data/GpsDB.sdf" ] || sqlite3 "$here/site/App_Data/GpsDB.sdf" < "$here/../GOGServer/GpsDB.sql"
 MONO_IOMAP=all nohup fastcgi-mono-server4 /applications=/:"$here/site" /socket=tcp:127.0.0.1:9000 > /tmp/norsavex-fastcgi.log 2>&1 &
 nginx -p "$here/" -c nginx.conf

@@ -39,7 +39,7 @@ namespace Tests.Site
             {
                 connection.Open();
                 var create = connection.CreateCommand();
-                create.CommandText = File.ReadAllText(Path.Combine(repo, "006_GOGServer", "GpsDB.sql"));
+                create.CommandText = File.ReadAllText(Path.Combine(repo, "GOGServer", "GpsDB.sql"));
                 create.ExecuteNonQuery();
             }
             string conf = File.ReadAllText(Path.Combine(repo, "004_NorsaVex", "nginx.conf"))

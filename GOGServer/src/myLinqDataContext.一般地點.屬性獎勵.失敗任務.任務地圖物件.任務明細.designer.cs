@@ -18,8 +18,8 @@ namespace GOGServer
 		
 		#region Extensibility Method Definitions
 		partial void OnCreated();
-		partial void On地圖物件id_Changing(System.Guid value);
-		partial void On地圖物件id_Changed();
+		partial void On地圖物件idChanging(System.Guid value);
+		partial void On地圖物件idChanged();
 		#endregion
 
 		public 一般地點()
@@ -43,11 +43,11 @@ namespace GOGServer
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
-					this.On地圖物件id_Changing(value);
+					this.On地圖物件idChanging(value);
 					this.SendPropertyChanging();
 					this._地圖物件id = value;
 					this.SendPropertyChanged("地圖物件id");
-					this.On地圖物件id_Changed();
+					this.On地圖物件idChanged();
 				}
 			}
 		}
@@ -123,12 +123,12 @@ namespace GOGServer
 		
 		#region Extensibility Method Definitions
 		partial void OnCreated();
-		partial void On獎勵id_Changing(System.Guid value);
-		partial void On獎勵id_Changed();
-		partial void On屬性種類_Changing(string value);
-		partial void On屬性種類_Changed();
-		partial void On數量_Changing(int value);
-		partial void On數量_Changed();
+		partial void On獎勵idChanging(System.Guid value);
+		partial void On獎勵idChanged();
+		partial void On屬性種類Changing(string value);
+		partial void On屬性種類Changed();
+		partial void On數量Changing(int value);
+		partial void On數量Changed();
 		#endregion
 
 		public 屬性獎勵()
@@ -152,11 +152,11 @@ namespace GOGServer
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
-					this.On獎勵id_Changing(value);
+					this.On獎勵idChanging(value);
 					this.SendPropertyChanging();
 					this._獎勵id = value;
 					this.SendPropertyChanged("獎勵id");
-					this.On獎勵id_Changed();
+					this.On獎勵idChanged();
 				}
 			}
 		}
@@ -172,11 +172,11 @@ namespace GOGServer
 			{
 				if ((this._屬性種類 != value))
 				{
-					this.On屬性種類_Changing(value);
+					this.On屬性種類Changing(value);
 					this.SendPropertyChanging();
 					this._屬性種類 = value;
 					this.SendPropertyChanged("屬性種類");
-					this.On屬性種類_Changed();
+					this.On屬性種類Changed();
 				}
 			}
 		}
@@ -192,11 +192,11 @@ namespace GOGServer
 			{
 				if ((this._數量 != value))
 				{
-					this.On數量_Changing(value);
+					this.On數量Changing(value);
 					this.SendPropertyChanging();
 					this._數量 = value;
 					this.SendPropertyChanged("數量");
-					this.On數量_Changed();
+					this.On數量Changed();
 				}
 			}
 		}
@@ -274,14 +274,14 @@ namespace GOGServer
 		
 		#region Extensibility Method Definitions
 		partial void OnCreated();
-		partial void On失敗任務id_Changing(System.Guid value);
-		partial void On失敗任務id_Changed();
-		partial void On任務id_Changing(System.Guid value);
-		partial void On任務id_Changed();
-		partial void On玩家id_Changing(System.Guid value);
-		partial void On玩家id_Changed();
-		partial void On失敗時間_Changing(System.DateTime value);
-		partial void On失敗時間_Changed();
+		partial void On失敗任務idChanging(System.Guid value);
+		partial void On失敗任務idChanged();
+		partial void On任務idChanging(System.Guid value);
+		partial void On任務idChanged();
+		partial void On玩家idChanging(System.Guid value);
+		partial void On玩家idChanged();
+		partial void On失敗時間Changing(System.DateTime value);
+		partial void On失敗時間Changed();
 		#endregion
 
 		public 失敗任務()
@@ -301,11 +301,11 @@ namespace GOGServer
 			{
 				if ((this._失敗任務id != value))
 				{
-					this.On失敗任務id_Changing(value);
+					this.On失敗任務idChanging(value);
 					this.SendPropertyChanging();
 					this._失敗任務id = value;
 					this.SendPropertyChanged("失敗任務id");
-					this.On失敗任務id_Changed();
+					this.On失敗任務idChanged();
 				}
 			}
 		}
@@ -325,11 +325,11 @@ namespace GOGServer
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
-					this.On任務id_Changing(value);
+					this.On任務idChanging(value);
 					this.SendPropertyChanging();
 					this._任務id = value;
 					this.SendPropertyChanged("任務id");
-					this.On任務id_Changed();
+					this.On任務idChanged();
 				}
 			}
 		}
@@ -345,11 +345,11 @@ namespace GOGServer
 			{
 				if ((this._玩家id != value))
 				{
-					this.On玩家id_Changing(value);
+					this.On玩家idChanging(value);
 					this.SendPropertyChanging();
 					this._玩家id = value;
 					this.SendPropertyChanged("玩家id");
-					this.On玩家id_Changed();
+					this.On玩家idChanged();
 				}
 			}
 		}
@@ -365,11 +365,11 @@ namespace GOGServer
 			{
 				if ((this._失敗時間 != value))
 				{
-					this.On失敗時間_Changing(value);
+					this.On失敗時間Changing(value);
 					this.SendPropertyChanging();
 					this._失敗時間 = value;
 					this.SendPropertyChanged("失敗時間");
-					this.On失敗時間_Changed();
+					this.On失敗時間Changed();
 				}
 			}
 		}
@@ -443,8 +443,8 @@ namespace GOGServer
 		
 		#region Extensibility Method Definitions
 		partial void OnCreated();
-		partial void On地圖物件id_Changing(System.Guid value);
-		partial void On地圖物件id_Changed();
+		partial void On地圖物件idChanging(System.Guid value);
+		partial void On地圖物件idChanged();
 		#endregion
 
 		public 任務地圖物件()
@@ -469,11 +469,11 @@ namespace GOGServer
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
 					}
-					this.On地圖物件id_Changing(value);
+					this.On地圖物件idChanging(value);
 					this.SendPropertyChanging();
 					this._地圖物件id = value;
 					this.SendPropertyChanged("地圖物件id");
-					this.On地圖物件id_Changed();
+					this.On地圖物件idChanged();
 				}
 			}
 		}
@@ -580,14 +580,14 @@ namespace GOGServer
 		
 		#region Extensibility Method Definitions
 		partial void OnCreated();
-		partial void On任務明細id_Changing(System.Guid value);
-		partial void On任務明細id_Changed();
-		partial void On明細名稱_Changing(string value);
-		partial void On明細名稱_Changed();
-		partial void On類別_Changing(string value);
-		partial void On類別_Changed();
-		partial void On明細說明_Changing(string value);
-		partial void On明細說明_Changed();
+		partial void On任務明細idChanging(System.Guid value);
+		partial void On任務明細idChanged();
+		partial void On明細名稱Changing(string value);
+		partial void On明細名稱Changed();
+		partial void On類別Changing(string value);
+		partial void On類別Changed();
+		partial void On明細說明Changing(string value);
+		partial void On明細說明Changed();
 		#endregion
 		
 		public 任務明細()
@@ -609,11 +609,11 @@ namespace GOGServer
 			{
 				if ((this._任務明細id != value))
 				{
-					this.On任務明細id_Changing(value);
+					this.On任務明細idChanging(value);
 					this.SendPropertyChanging();
 					this._任務明細id = value;
 					this.SendPropertyChanged("任務明細id");
-					this.On任務明細id_Changed();
+					this.On任務明細idChanged();
 				}
 			}
 		}
@@ -629,11 +629,11 @@ namespace GOGServer
 			{
 				if ((this._明細名稱 != value))
 				{
-					this.On明細名稱_Changing(value);
+					this.On明細名稱Changing(value);
 					this.SendPropertyChanging();
 					this._明細名稱 = value;
 					this.SendPropertyChanged("明細名稱");
-					this.On明細名稱_Changed();
+					this.On明細名稱Changed();
 				}
 			}
 		}
@@ -649,11 +649,11 @@ namespace GOGServer
 			{
 				if ((this._類別 != value))
 				{
-					this.On類別_Changing(value);
+					this.On類別Changing(value);
 					this.SendPropertyChanging();
 					this._類別 = value;
 					this.SendPropertyChanged("類別");
-					this.On類別_Changed();
+					this.On類別Changed();
 				}
 			}
 		}
@@ -669,11 +669,11 @@ namespace GOGServer
 			{
 				if ((this._明細說明 != value))
 				{
-					this.On明細說明_Changing(value);
+					this.On明細說明Changing(value);
 					this.SendPropertyChanging();
 					this._明細說明 = value;
 					this.SendPropertyChanged("明細說明");
-					this.On明細說明_Changed();
+					this.On明細說明Changed();
 				}
 			}
 		}

@@ -25,7 +25,7 @@ namespace GOGServer
 		private EntityRef<圖片標籤清單> _圖片標籤清單;
 		
 		#region 可延伸性方法定義
-    partial void On建立();
+    partial void OnCreated();
     partial void On標籤名稱Changing(string value);
     partial void On標籤名稱Changed();
     partial void On圖片idChanging(System.Guid value);
@@ -36,7 +36,7 @@ namespace GOGServer
 		{
 			this._圖片清單 = default(EntityRef<圖片清單>);
 			this._圖片標籤清單 = default(EntityRef<圖片標籤清單>);
-			this.On建立();
+			this.OnCreated();
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_標籤名稱", DbType="NVarChar(50) NOT NULL", CanBeNull=false, IsPrimaryKey=true)]
@@ -187,7 +187,7 @@ namespace GOGServer
 		private EntitySet<圖片標籤> _圖片標籤;
 		
 		#region 可延伸性方法定義
-    partial void On建立();
+    partial void OnCreated();
     partial void On標籤名稱Changing(string value);
     partial void On標籤名稱Changed();
     #endregion
@@ -195,7 +195,7 @@ namespace GOGServer
 		public 圖片標籤清單()
 		{
 			this._圖片標籤 = new EntitySet<圖片標籤>(new Action<圖片標籤>(this.attach_圖片標籤), new Action<圖片標籤>(this.detach_圖片標籤));
-			this.On建立();
+			this.OnCreated();
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_標籤名稱", DbType="NVarChar(50) NOT NULL", CanBeNull=false, IsPrimaryKey=true)]
@@ -277,7 +277,7 @@ namespace GOGServer
 		private EntityRef<任務清單> _任務清單;
 		
 		#region 可延伸性方法定義
-    partial void On建立();
+    partial void OnCreated();
     partial void On任務idChanging(System.Guid value);
     partial void On任務idChanged();
     partial void On更新日期Changing(System.DateTime value);
@@ -287,7 +287,7 @@ namespace GOGServer
 		public 暫存任務()
 		{
 			this._任務清單 = default(EntityRef<任務清單>);
-			this.On建立();
+			this.OnCreated();
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_任務id", DbType="UniqueIdentifier NOT NULL", IsPrimaryKey=true)]
@@ -410,7 +410,7 @@ namespace GOGServer
 		private EntitySet<發布者獎勵> _發布者獎勵;
 		
 		#region 可延伸性方法定義
-    partial void On建立();
+    partial void OnCreated();
     partial void On獎勵idChanging(System.Guid value);
     partial void On獎勵idChanged();
     partial void On類別Changing(string value);
@@ -425,7 +425,7 @@ namespace GOGServer
 			this._玩家獎勵 = new EntitySet<玩家獎勵>(new Action<玩家獎勵>(this.attach_玩家獎勵), new Action<玩家獎勵>(this.detach_玩家獎勵));
 			this._金幣獎勵 = default(EntityRef<金幣獎勵>);
 			this._發布者獎勵 = new EntitySet<發布者獎勵>(new Action<發布者獎勵>(this.attach_發布者獎勵), new Action<發布者獎勵>(this.detach_發布者獎勵));
-			this.On建立();
+			this.OnCreated();
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_獎勵id", DbType="UniqueIdentifier NOT NULL", IsPrimaryKey=true)]
@@ -632,7 +632,7 @@ namespace GOGServer
 		private EntityRef<任務明細> _任務明細;
 		
 		#region 可延伸性方法定義
-    partial void On建立();
+    partial void OnCreated();
     partial void On任務明細idChanging(System.Guid value);
     partial void On任務明細idChanged();
     partial void On地圖物件idChanging(System.Guid value);
@@ -643,7 +643,7 @@ namespace GOGServer
 		{
 			this._任務地圖物件 = default(EntityRef<任務地圖物件>);
 			this._任務明細 = default(EntityRef<任務明細>);
-			this.On建立();
+			this.OnCreated();
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_任務明細id", DbType="UniqueIdentifier NOT NULL", IsPrimaryKey=true)]
@@ -794,7 +794,7 @@ namespace GOGServer
 		private EntitySet<玩家屬性> _玩家屬性;
 		
 		#region 可延伸性方法定義
-    partial void On建立();
+    partial void OnCreated();
     partial void On屬性種類Changing(string value);
     partial void On屬性種類Changed();
     #endregion
@@ -802,7 +802,7 @@ namespace GOGServer
 		public 屬性清單()
 		{
 			this._玩家屬性 = new EntitySet<玩家屬性>(new Action<玩家屬性>(this.attach_玩家屬性), new Action<玩家屬性>(this.detach_玩家屬性));
-			this.On建立();
+			this.OnCreated();
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_屬性種類", DbType="NVarChar(50) NOT NULL", CanBeNull=false, IsPrimaryKey=true)]

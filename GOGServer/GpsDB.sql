@@ -1,5 +1,5 @@
 -- GpsDB schema for the local database (SQLite through the SQL Server Compact stand-in in stubs/SqlServerCe).
--- Create the file with: sqlite3 GpsDB.sdf < 006_GOGServer/GpsDB.sql
+-- Create the file with: sqlite3 GpsDB.sdf < GOGServer/GpsDB.sql
 CREATE TABLE [一般地點] (
     [地圖物件id] UniqueIdentifier NOT NULL,
     PRIMARY KEY ([地圖物件id]),
