@@ -1,5 +1,5 @@
 // Stand-in for the game server, which is not part of this project: a plain program that listens on
-// 127.0.0.1 (appSettings Port) and runs one myProtocol.Server (003) per connection. It answers every
+// 127.0.0.1 (appSettings Port) and runs one myProtocol.Server per connection. It answers every
 // packet the client sends from in-memory state that those packets change: accounts from its
 // settings, each account's characters with attributes, a few map objects, places (one a task place)
 // and another player around the character, tasks with steps and rewards, and each character's

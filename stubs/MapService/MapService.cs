@@ -1,4 +1,4 @@
-// Stand-in for the static map service that GMap (004) and the client's GoogleMap ask for map
+// Stand-in for the static map service that GMap (NorsaVex) and the client's GoogleMap ask for map
 // images. The real service is a renderer and is not rebuilt: this one answers
 // /staticmap?center=LAT,LNG&zoom=Z&size=WxH with a PNG of that size, drawn plainly from what was
 // asked (a grid and the centre's coordinates), and a request it cannot read with 400.

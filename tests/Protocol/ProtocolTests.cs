@@ -112,7 +112,7 @@ namespace Tests.Protocol
             Assert.True(end.Wait(5000), "Read spins at the end of the stream");
         }
 
-        // The client's own copy of the protocol (005) reads on the same way.
+        // The client's own copy of the protocol (GPSProject1) reads on the same way.
         [Fact]
         public void ClientCopyDropsBadXmlWithItsTypeAndEndsAtTheEndOfTheStream()
         {

@@ -17,7 +17,7 @@ namespace Tests.Site
 
     /// <summary>
     /// The site as start-site.sh brings it up (nginx with the shipped nginx.conf in front of
-    /// fastcgi-mono-server4), on a copy of 004_NorsaVex/site with an empty GpsDB and other ports.
+    /// fastcgi-mono-server4), on a copy of NorsaVex/site with an empty GpsDB and other ports.
     /// </summary>
     public class SiteHost : IDisposable
     {
@@ -33,7 +33,7 @@ namespace Tests.Site
                 repo = Path.GetDirectoryName(repo.TrimEnd('/'));
             prefix = Path.Combine(Path.GetTempPath(), "norsavex-test-" + Guid.NewGuid().ToString("N"));
             Root = Path.Combine(prefix, "site");
-            Copy(Path.Combine(repo, "004_NorsaVex", "site"), Root);
+            Copy(Path.Combine(repo, "NorsaVex", "site"), Root);
             Directory.CreateDirectory(Path.Combine(Root, "App_Data"));
             using (var connection = new SqliteConnection("Data Source=" + Path.Combine(Root, "App_Data", "GpsDB.sdf")))
             {
@@ -42,7 +42,7 @@ namespace Tests.Site
                 create.CommandText = File.ReadAllText(Path.Combine(repo, "GOGServer", "GpsDB.sql"));
                 create.ExecuteNonQuery();
             }
-            string conf = File.ReadAllText(Path.Combine(repo, "004_NorsaVex", "nginx.conf"))
+            string conf = File.ReadAllText(Path.Combine(repo, "NorsaVex", "nginx.conf"))
                 .Replace("127.0.0.1:8080", "127.0.0.1:18088").Replace("127.0.0.1:9000", "127.0.0.1:19000")
                 .Replace("/tmp/norsavex-", Path.Combine(prefix, "nginx-"));
             File.WriteAllText(Path.Combine(prefix, "nginx.conf"), conf);

@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Brings the site up on http://127.0.0.1:8080/ after `dotnet build GPSGame.sln`: creates
-# site/App_Data/GpsDB.sdf from 006's schema when it is missing, then starts fastcgi-mono-server4
+# site/App_Data/GpsDB.sdf from GOGServer's schema when it is missing, then starts fastcgi-mono-server4
 # on 127.0.0.1:9000 and nginx with nginx.conf beside this file.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)

@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using System.Configuration;
-using System.Collections.Specialized;
 using System.Reflection;
 
 public class myAppSettings
@@ -23,11 +22,11 @@ public class myAppSettings
         set { _網站參訪計數 = value; }
     }
 
-    private string _displayName;  // private var
+    private string _公司名稱;  // private var
     public string 公司名稱   // public variable
     {
-        get { return _displayName; }
-        set { _displayName = value; }
+        get { return _公司名稱; }
+        set { _公司名稱 = value; }
     }
 
     private string _Email;  // private var
@@ -112,9 +111,7 @@ public class myAppSettings
 
     public void Save()
     {
-        StringDictionary tempDict = new StringDictionary();
         Type t = this.GetType();
-        PropertyInfo info;
         //1.去取得屬性，把所有 public 屬性存到 AppSettings
         foreach (PropertyInfo p in t.GetProperties())
         {
@@ -141,9 +138,7 @@ public class myAppSettings
 
     private void Load()
     {
-        StringDictionary tempDict = new StringDictionary();
         Type t = this.GetType();
-        PropertyInfo info;
         //1.去取得屬性，從 AppSettings 讀出所有 public 屬性的值
         foreach (PropertyInfo p in t.GetProperties())
         {

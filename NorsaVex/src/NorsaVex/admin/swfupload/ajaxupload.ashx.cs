@@ -65,11 +65,11 @@ namespace NorsaVex.admin.swfupload
                     if (fScale_target > fScale_image)
                     {
                         resize_h = target_h;
-                        resize_w = (int)Math.Floor((float)(fScale_image * target_h));
+                        resize_w = (int)Math.Floor(fScale_image * target_h);
                     }
                     else
                     {
-                        resize_h = (int)Math.Floor((float)(target_w / fScale_image));
+                        resize_h = (int)Math.Floor(target_w / fScale_image);
                         resize_w = target_w;
                     }
 
@@ -169,10 +169,8 @@ namespace NorsaVex.admin.swfupload
                 Response.StatusCode = 200;
                 Response.Write(mypic_id);
             }
-            catch (Exception ex)
+            catch
             {
-                string Error = ex.ToString();
-
                 Response.StatusCode = 500;
                 Response.Write("An error occured");
                 Response.End();

@@ -114,11 +114,11 @@ public static class GMap
             latlng.lat.ToString() + "," + latlng.lng.ToString() +
             @"&zoom=" + latlng.zoom + @"&maptype=hybrid&size=256x306&sensor=false&key=YOUR_API_KEY");
         WebResponse strWebRes = strWebReq.GetResponse();
-        Stream resSteam = strWebRes.GetResponseStream();
+        Stream resStream = strWebRes.GetResponseStream();
         Bitmap map = null;
         try
         {
-            map = new Bitmap(resSteam);
+            map = new Bitmap(resStream);
         }
         catch
         {

@@ -27,7 +27,7 @@ namespace NorsaVex.user
             if (!this.IsPostBack && !this.IsCallback)
             {
                 暫存任務 暫存任務 = (from a in db.暫存任務
-                                    where a.任務id.ToString() == Request.QueryString["id"].ToString()
+                                    where a.任務id.ToString() == Request.QueryString["id"]
                                     && a.任務清單.玩家資料.UserId == (Guid)Membership.GetUser(User.Identity.Name).ProviderUserKey
                                     select a).FirstOrDefault();
                 if (暫存任務 == null)
@@ -40,7 +40,7 @@ namespace NorsaVex.user
         protected void Button1_Click(object sender, EventArgs e)
         {
             暫存任務 暫存任務 = (from a in db.暫存任務
-                                where a.任務id.ToString() == Request.QueryString["id"].ToString()
+                                where a.任務id.ToString() == Request.QueryString["id"]
                                 && a.任務清單.玩家資料.UserId == (Guid)Membership.GetUser(User.Identity.Name).ProviderUserKey
                                 select a).FirstOrDefault();
             if (暫存任務 == null)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Security;
@@ -26,7 +27,7 @@ namespace NorsaVex
         {
             myLinqDataContext da = new myLinqDataContext();
             var query = from a in da.地圖物件
-                        select new k<double, double>(a.緯度, a.經度);
+                        select new KeyValuePair<double, double>(a.緯度, a.經度);
 
 
             return query.ToArray();
