@@ -171,7 +171,7 @@ namespace GPSProject1
             // stopped.
             Scene1.me = null;
         }
-        #region MapLord
+        #region MapLoad
         //此函式檢查當爆字回現畫面已至臨界值需要更換圖片進入緩衝區
         private void checkMapSwitch()
         {
@@ -525,11 +525,11 @@ namespace GPSProject1
                 nameMapObj = new Dictionary<Guid, FontText>(count);
                 // A copy of the values is iterated. Passing false keeps AddObj from adding back to
                 // the list being read.
-                List<ServerPacket.地圖物件> GefuList = new List<ServerPacket.地圖物件>(GV.tcp.mapObjList.Values);
+                List<ServerPacket.地圖物件> mapObjects = new List<ServerPacket.地圖物件>(GV.tcp.mapObjList.Values);
 
-                foreach (var Gefu in GefuList)
+                foreach (var mapObject in mapObjects)
                 {
-                    AddObj(Gefu.物件id, Gefu, false);
+                    AddObj(mapObject.物件id, mapObject, false);
                 }
             }
             else
@@ -543,11 +543,11 @@ namespace GPSProject1
                 count = GV.tcp.placeList.Count;
                 locationObj = new Dictionary<Guid, Object2D<Image>>(count);
                 nameLocationObj = new Dictionary<Guid, FontText>(count);
-                List<ServerPacket.一般地點> BasetonList = new List<ServerPacket.一般地點>(GV.tcp.placeList.Values);
+                List<ServerPacket.一般地點> places = new List<ServerPacket.一般地點>(GV.tcp.placeList.Values);
 
-                foreach (var Baseton in BasetonList)
+                foreach (var place in places)
                 {
-                    AddObj(Baseton.物件id, Baseton, false);
+                    AddObj(place.物件id, place, false);
                 }
             }
             else
@@ -560,11 +560,11 @@ namespace GPSProject1
                 count = GV.tcp.playerList.Count;
                 playerObj = new Dictionary<Guid, Object2D<Image>>(count);
                 namePlayerObj = new Dictionary<Guid, FontText>(count);
-                List<ServerPacket.玩家> PeterList = new List<ServerPacket.玩家>(GV.tcp.playerList.Values);
+                List<ServerPacket.玩家> players = new List<ServerPacket.玩家>(GV.tcp.playerList.Values);
 
-                foreach (var Peter in PeterList)
+                foreach (var player in players)
                 {
-                    AddObj(Peter.物件id, Peter, false);
+                    AddObj(player.物件id, player, false);
                 }
 
             }
@@ -742,7 +742,7 @@ namespace GPSProject1
                         font[kvp].destRectF.X = obj[kvp].lastRect.X;
                         font[kvp].destRectF.Y = obj[kvp].lastRect.Y + obj[kvp].lastRect.Height;
                     }
-                    if (font != null && font[kvp].aop)
+                    if (font != null && font[kvp].visible)
                     {
                         g.DrawString(font[kvp].message, font[kvp].font, font[kvp].brush, font[kvp].destRectF);
                     }

@@ -84,7 +84,7 @@ namespace GPSProject1
             menuItem1[(int)RightButtonItems.Discard].Text = "丟棄";
             menuItem1[(int)RightButtonItems.Use].Click += new EventHandler(contextMenuItemClickUse);
             menuItem1[(int)RightButtonItems.View].Click += new EventHandler(contextMenuItemClickView);
-            menuItem1[(int)RightButtonItems.Discard].Click += new EventHandler(contextMenuItemClickDisard);
+            menuItem1[(int)RightButtonItems.Discard].Click += new EventHandler(contextMenuItemClickDiscard);
 
             label1 = new Label[PANEL_COUNTER];
             listView1 = new ListView[PANEL_COUNTER];
@@ -389,7 +389,7 @@ namespace GPSProject1
             MessageBox.Show("暫無此功能");
         }
         //右鍵選單 丟棄
-        void contextMenuItemClickDisard(object sender, EventArgs e)
+        void contextMenuItemClickDiscard(object sender, EventArgs e)
         {
             MessageBox.Show("暫無此功能");
         }
@@ -593,7 +593,7 @@ namespace GPSProject1
                 }
             }
         }
-        public void OnMouseMovie(Point e)
+        public void OnMouseMove(Point e)
         {
             int dif = e.X - GV.mouseDownPosition.X;
             if (dif != 0)
@@ -694,7 +694,7 @@ namespace GPSProject1
             }
 
             //框
-            if (textBoxObj.aop)
+            if (textBoxObj.visible)
             {
                 // The box region of the back buffer is copied at the box's screen position, then
                 // darkened in place.

@@ -129,7 +129,7 @@ namespace GPSProject1
         {
             GV.mousePosition = e.Location;
             if (e.Button == MouseButtons.Left && SiderBar.me != null)
-                SiderBar.me.OnMouseMovie(e.Location);
+                SiderBar.me.OnMouseMove(e.Location);
         }
 
         private void pictureBox1_MouseUp(object sender, MouseEventArgs e)

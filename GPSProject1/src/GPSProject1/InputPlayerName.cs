@@ -204,7 +204,7 @@ namespace GPSProject1
 
                 GV.tcp.server.Send(selectPlayer);
             }
-        }//endd okButton_Click
+        }//end okButton_Click
 
         protected override void LoadContent()
         {

@@ -25,16 +25,16 @@ namespace GPSProject1
                 return result;
             else
             {
-                WebRequest WR = HttpWebRequest.Create((System.Configuration.ConfigurationManager.AppSettings["ImageSiteUrl"] ?? "http://www.imagehost.example/") + "image.aspx?id=" + guid);
+                WebRequest request = HttpWebRequest.Create((System.Configuration.ConfigurationManager.AppSettings["ImageSiteUrl"] ?? "http://www.imagehost.example/") + "image.aspx?id=" + guid);
                 // 600000 ms, that is ten minutes.
-                WR.Timeout = 600000;
+                request.Timeout = 600000;
                 // Any failure returns null and caches nothing, so a later call retries the
                 // download.
                 try
                 {
-                    using (WebResponse WD = WR.GetResponse())
+                    using (WebResponse response = request.GetResponse())
                     {
-                        using (WebStream = WD.GetResponseStream())
+                        using (WebStream = response.GetResponseStream())
                         {
                             // A copy, since the stream closes here and a Bitmap reads its stream for as
                             // long as it lives. Download threads add at the same time, under the lock.
@@ -43,13 +43,13 @@ namespace GPSProject1
                             lock (webGuidImageDic)
                                 webGuidImageDic.Add(guid,result);
                         }
-                        WD.Close();
+                        response.Close();
                     }
                 }
-                catch { WR.Abort(); WR = null; return null; }
+                catch { request.Abort(); request = null; return null; }
                 
-                WR.Abort();
-                WR = null;
+                request.Abort();
+                request = null;
                 return webGuidImageDic[guid];
             }                
             

@@ -112,8 +112,7 @@ namespace GPSProject1
         {
             if (Scene1.me != null)
             {
-                // &= false always leaves isMining false, whatever its value was.
-                Scene1.me.isMining &= false;
+                Scene1.me.isMining = false;
 
             }
            
@@ -143,7 +142,7 @@ namespace GPSProject1
             {
                 foreach (Guid guid in packet.圖片id)
                 {
-                    Scene1.AsyImageThread asy = new Scene1.AsyImageThread(guid);
+                    new Scene1.AsyImageThread(guid);
                 }
             }
         }
@@ -162,7 +161,7 @@ namespace GPSProject1
             if (SiderBar.me != null)
             {
                 SiderBar.me._message = packet.Msg;
-                SiderBar.me.textBoxObj.aop = true;
+                SiderBar.me.textBoxObj.visible = true;
 
                 // A repeat of the last message leaves both text lines unchanged.
                 if (SiderBar.me._message != SiderBar.me._lastMessage)
@@ -193,7 +192,7 @@ namespace GPSProject1
                     delegate()
                     {
 
-                        string message,text;
+                        string message;
                         // The ticks value is taken as a DateTime tick count, so only the date part
                         // is shown.
                         message = "發佈時間：" + new DateTime(packet.任務.發布時間).ToShortDateString() + "任務名稱：" + packet.任務.任務名稱 +
@@ -207,9 +206,8 @@ namespace GPSProject1
                             // 排序 is zero-based; the +1 shows the first step as [1].
                             message += "[" + (arg.排序 + 1) + "] [" + arg.類型 + "] " + arg.流程名稱 + "：" + arg.流程內容 + "\r\n　　";
                         }
-                        text = message;
-                        SiderBar.me.myMissionDetail.Text = text;
-                        SiderBar.me.allMissionDetail.Text = text;
+                        SiderBar.me.myMissionDetail.Text = message;
+                        SiderBar.me.allMissionDetail.Text = message;
 
                     }
                     )

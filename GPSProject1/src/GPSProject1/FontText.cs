@@ -20,15 +20,15 @@ namespace GPSProject1
 
         public int counter = 0;
         int startTime, DelayTime = 500;
-        public bool aop;
+        public bool visible;
 
-        public FontText(string message, float textSize, RectangleF rectangleF,Color color,bool aop = true)
+        public FontText(string message, float textSize, RectangleF rectangleF,Color color,bool visible = true)
         {            
             this.message = message;
             font = new Font(FontFamily.GenericMonospace, textSize, FontStyle.Regular);
             brush = new SolidBrush(color);
             destRectF = rectangleF;
-            this.aop = aop;
+            this.visible = visible;
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ namespace GPSProject1
     {
         public Rectangle destRect;
         public Brush brush;
-        public bool aop;
+        public bool visible;
         double Value = 0;
         /// <summary>
         /// Zero becomes 1 and anything above 100 becomes 100. Width follows as GV.ScaleWidth ×
@@ -29,7 +29,7 @@ namespace GPSProject1
         {            
             brush = new SolidBrush(color);
             this.destRect = destRect;
-            aop = true;
+            visible = true;
         }
 
         /// <summary>
