@@ -61,7 +61,7 @@ class WebImg
             {
                 //Add loading image
                 ImgList.Add(imgid, GPSProject1.Resource1.尚未載入);
-                LoadImg loader = new LoadImg(imgid);
+                new LoadImg(imgid);
                 // Reads back whatever the entry holds now, which is the placeholder unless the
                 // download has already replaced it.
                 ImgList.TryGetValue(imgid, out img);
