@@ -73,7 +73,6 @@ namespace myProtocol
         public object Read()
         {
             object obj = Receive(Stream);
-            Type objType = obj.GetType();
             if (Check_Packet(obj, reCheckUserHandler)) { }
             else if (Check_Packet(obj, reCreateUserHandler)) { }
             else if (Check_Packet(obj, updateMapObjectHandler)) { }            

@@ -29,25 +29,25 @@ namespace myProtocol
         {
             // The writer is never disposed, since disposing a StreamWriter closes the underlying
             // stream.
-            StreamWriter SW = new StreamWriter(outputStream);
+            StreamWriter writer = new StreamWriter(outputStream);
 
             string typeString = Packet.GetType().ToString();
-            Type typeType = Packet.GetType();
+            Type type = Packet.GetType();
             // Line breaks are removed so the whole document stays on one line, which Receive reads
             // with a single ReadLine.
-            string XMLString = getXML(typeType, Packet).Replace("\n", "").Replace("\r", "");
+            string XMLString = getXML(type, Packet).Replace("\n", "").Replace("\r", "");
 
-            SW.Write(typeString + SW.NewLine + XMLString + SW.NewLine);
+            writer.Write(typeString + writer.NewLine + XMLString + writer.NewLine);
             try
             {
-                SW.Flush();
+                writer.Flush();
             }catch(Exception err)
             {
                 GPSProject1.GV.tcp.networkText.message = err.Message;
             }
             // The debug event gets the same text that was written, even when the flush failed.
             if (debug_Send_Msg != null)
-                debug_Send_Msg(typeString + SW.NewLine + XMLString + SW.NewLine);
+                debug_Send_Msg(typeString + writer.NewLine + XMLString + writer.NewLine);
         }
 
         /// <summary>
@@ -80,23 +80,23 @@ namespace myProtocol
             if (SR == null || SR.BaseStream != inputStream)
                 SR = new StreamReader(inputStream);
             object Packet = null;
-            Type packetTypeType = null;//accord the string to new the type
+            Type packetType = null;
             while (Packet == null)
             {
-                string packetTypeString = null;
+                string typeName = null;
                 // Lines that name no packet type are skipped until one does. An exception, such as
                 // ReadLine returning null at end of stream, ends the call with null.
-                while (packetTypeType == null)
+                while (packetType == null)
                 {
-                    packetTypeString = SR.ReadLine();                    
+                    typeName = SR.ReadLine();                    
                     try
                     {
-                        packetTypeType = resolvePacketType(packetTypeString);
+                        packetType = resolvePacketType(typeName);
                     }
                     catch (Exception err )
                     {
-                        packetTypeType = null;
-                        packetTypeString = null;
+                        packetType = null;
+                        typeName = null;
                         if (debug_Error_Msg != null)
                             debug_Error_Msg(err.ToString() + "\t ErrorNo(0001)" + "\n");
                         return null;
@@ -105,16 +105,16 @@ namespace myProtocol
 
                 string xmlString = SR.ReadLine();
                 if (debug_Receive_Msg != null)
-                    debug_Receive_Msg(packetTypeString + "\n" + xmlString + "\n");
+                    debug_Receive_Msg(typeName + "\n" + xmlString + "\n");
                 // A line that fails to deserialize is reported and dropped with its type, so the
                 // next line is read as a type name.
                 try
                 {
-                    Packet = getObject(packetTypeType, xmlString);
+                    Packet = getObject(packetType, xmlString);
                 }catch( Exception err )
                 {
                     Packet = null;
-                    packetTypeType = null;
+                    packetType = null;
                     if (debug_Error_Msg != null)                    
                         debug_Error_Msg(err.ToString() + "\t ErrorNo(0002)" + "\n");                        
                 }
