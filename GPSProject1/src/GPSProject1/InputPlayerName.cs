@@ -112,12 +112,12 @@ namespace GPSProject1
                     // Buttons are stacked from y = 100 with a 5-pixel gap. With a height of 20,
                     // the third button (i = 2) sits at 100 + 2 * 25 = 150.
                     playerButton[i].Top = 100 + i * (playerButton[i].Height + 5);
-                    playerButton[i].Click += new EventHandler(playerButotn_Click);
+                    playerButton[i].Click += new EventHandler(playerButton_Click);
                     playerButton[i].Tag = i;
                     GV.form1.Controls.Add(playerButton[i]);
                 }//end for
                 // The unselected colour is remembered so a highlight can be undone in
-                // playerButotn_Click.
+                // playerButton_Click.
                 defaultColor = playerButton[0].BackColor;
                 playerProperties = new FontText("", 12, new System.Drawing.Rectangle(5, 100, 100, 200), Color.Yellow, true);
                 // Keeps the newly added buttons in front of the picture box.
@@ -133,7 +133,7 @@ namespace GPSProject1
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void playerButotn_Click(object sender, EventArgs e) {
+        private void playerButton_Click(object sender, EventArgs e) {
             // Tag holds the button's index into playerObjectList, set in updateRoleEvent, so the
             // same index picks the character's attribute list.
             int nowClickButton = (int) ((Button)sender).Tag;
@@ -157,7 +157,7 @@ namespace GPSProject1
             } else {
                 lastClickButton = -1;
             }
-        }//end playerButotn_Click
+        }//end playerButton_Click
 
         private void deleteButton_Click(object sender, EventArgs e) {
             if (playerButton != null) {
