@@ -52,8 +52,8 @@ namespace GPSProject1
 
 
         /***   Data   ***/
-        private int mapWidth = 240;
-        private int mapHeight = 320;
+        private int mapWidth = GoogleMap.mapWidth;
+        private int mapHeight = GoogleMap.mapHeight;
         private SiderBar siderBar;
         private FontText notyetLoading;
         private Bitmap[] mapImage;           //存取網路圖片所得
