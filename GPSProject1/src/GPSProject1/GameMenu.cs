@@ -20,8 +20,8 @@ namespace GPSProject1
         private Button loginButton = null;
         private Button exitButton = null;
 
-        private TextBox textBox1 = null;
-        private TextBox textBox2 = null;
+        private TextBox accountTextBox = null;
+        private TextBox passwordTextBox = null;
         private TextBox remoteTextBox = null;
 
         private FontText loginText = null;
@@ -54,42 +54,42 @@ namespace GPSProject1
         {
             base.Initialize();
 
-            textBox1 = new TextBox();
-            textBox1.Text = "0000";
-            textBox1.Left = 70;
-            textBox1.Width = 100;
+            accountTextBox = new TextBox();
+            accountTextBox.Text = "0000";
+            accountTextBox.Left = 70;
+            accountTextBox.Width = 100;
             // Places the account box four box-heights above the bottom edge; the password box,
             // labels and buttons are all positioned relative to it.
-            textBox1.Top = GV.ScaleHeight - (textBox1.Height * 4);
-            GV.form1.Controls.Add(textBox1);
-            textBox1.GotFocus += new EventHandler(textBox1_GotFocus);
-            textBox1.LostFocus += new EventHandler(textBox1_LostFocus);
+            accountTextBox.Top = GV.ScaleHeight - (accountTextBox.Height * 4);
+            GV.form1.Controls.Add(accountTextBox);
+            accountTextBox.GotFocus += new EventHandler(textBox_GotFocus);
+            accountTextBox.LostFocus += new EventHandler(textBox_LostFocus);
             
-            textBox2 = new TextBox();
-            textBox2.Text = "0000";
-            textBox2.Left = textBox1.Left;
-            textBox2.Top = textBox1.Top + textBox1.Height + 10;
-            textBox2.Width = 100;
-            GV.form1.Controls.Add(textBox2);
+            passwordTextBox = new TextBox();
+            passwordTextBox.Text = "0000";
+            passwordTextBox.Left = accountTextBox.Left;
+            passwordTextBox.Top = accountTextBox.Top + accountTextBox.Height + 10;
+            passwordTextBox.Width = 100;
+            GV.form1.Controls.Add(passwordTextBox);
             // All three boxes share one focus pair, so the touch keyboard follows whichever box
             // has focus.
-            textBox2.GotFocus += new EventHandler(textBox1_GotFocus);
-            textBox2.LostFocus += new EventHandler(textBox1_LostFocus);
-            textBox2.PasswordChar = '*';
+            passwordTextBox.GotFocus += new EventHandler(textBox_GotFocus);
+            passwordTextBox.LostFocus += new EventHandler(textBox_LostFocus);
+            passwordTextBox.PasswordChar = '*';
 
             remoteTextBox = new TextBox();
             remoteTextBox.Text = GV.remoteHostIP + ":" + GV.remoteHostPort;
             remoteTextBox.Width = 170;
             remoteTextBox.Height = 20;
-            remoteTextBox.GotFocus += new EventHandler(textBox1_GotFocus);
-            remoteTextBox.LostFocus += new EventHandler(textBox1_LostFocus);
+            remoteTextBox.GotFocus += new EventHandler(textBox_GotFocus);
+            remoteTextBox.LostFocus += new EventHandler(textBox_LostFocus);
             // Hidden until the remote address text is tapped in OnMouseDown.
             remoteTextBox.Visible = false;
             GV.form1.Controls.Add(remoteTextBox);
             
 
-            loginText = new FontText("帳號", 12, new RectangleF(textBox1.Left - 50, textBox1.Top, 50, 20), Color.White, true);
-            passwordText = new FontText("密碼", 12, new RectangleF(textBox2.Left - 50, textBox2.Top, 50, 20), Color.White, true);
+            loginText = new FontText("帳號", 12, new RectangleF(accountTextBox.Left - 50, accountTextBox.Top, 50, 20), Color.White, true);
+            passwordText = new FontText("密碼", 12, new RectangleF(passwordTextBox.Left - 50, passwordTextBox.Top, 50, 20), Color.White, true);
 
             localHost = new FontText("", 12, new RectangleF(0, GV.ScaleHeight / 3, GV.ScaleWidth, 40), Color.White, true);
             remoteHost = new FontText("遠端位址：\r\n　　" + GV.remoteHostIP + ":" + GV.remoteHostPort, 12, new RectangleF(localHost.destRectF.X, localHost.destRectF.Y + localHost.destRectF.Height, GV.ScaleWidth, 40), Color.White, true);
@@ -104,8 +104,8 @@ namespace GPSProject1
             loginButton = new Button();
             loginButton.Width = 50;
             loginButton.Height = 30;
-            loginButton.Left = textBox1.Left + textBox1.Width + 5;
-            loginButton.Top = textBox1.Top - 5;
+            loginButton.Left = accountTextBox.Left + accountTextBox.Width + 5;
+            loginButton.Top = accountTextBox.Top - 5;
             loginButton.Text = "登入";
             loginButton.Visible = true;
             loginButton.Click += new EventHandler(loginButton_Click);
@@ -115,12 +115,12 @@ namespace GPSProject1
             exitButton.Width = 50;
             exitButton.Height = 30;
             exitButton.Left = loginButton.Left;
-            exitButton.Top = textBox2.Top - 5;
+            exitButton.Top = passwordTextBox.Top - 5;
             exitButton.Text = "離開";
             exitButton.Visible = true;
             exitButton.Click += new EventHandler(exitButton_Click);
             GV.form1.Controls.Add(exitButton);
-            textBox1.Focus();
+            accountTextBox.Focus();
 
         }
 
@@ -192,8 +192,8 @@ namespace GPSProject1
             exitButton.Dispose();
             exitButton = null;
 
-            textBox1.Dispose();
-            textBox2.Dispose();
+            accountTextBox.Dispose();
+            passwordTextBox.Dispose();
 
             loginText = null;
             passwordText = null;
@@ -225,7 +225,7 @@ namespace GPSProject1
             }
         }
 
-        private void textBox1_GotFocus(object sender, EventArgs e)
+        private void textBox_GotFocus(object sender, EventArgs e)
         {
             // Shows the touch keyboard for any of the three boxes.
             TouchKeyboard(true);
@@ -234,11 +234,11 @@ namespace GPSProject1
                 if (remoteTextBox.Visible)
                     setRemoteIP();
         }
-        private void textBox1_LostFocus(object sender, EventArgs e)
+        private void textBox_LostFocus(object sender, EventArgs e)
         {
             // Focus may already have moved to another of the three boxes; only hide the keyboard
             // when none has it.
-            if (!textBox1.Focused && !textBox2.Focused && !remoteTextBox.Focused)
+            if (!accountTextBox.Focused && !passwordTextBox.Focused && !remoteTextBox.Focused)
             {
                 TouchKeyboard(false);
                 if (sender == remoteTextBox)
@@ -271,8 +271,8 @@ namespace GPSProject1
             // before a connection.
             if (GV.tcp.server != null)
             {
-                clientPacket.帳號 = textBox1.Text;
-                clientPacket.密碼 = textBox2.Text;
+                clientPacket.帳號 = accountTextBox.Text;
+                clientPacket.密碼 = passwordTextBox.Text;
 
                 GV.tcp.networkText.message = "正在驗證帳號與密碼";
                 // The reply arrives asynchronously in TCP.server_e_re_Check_User.
