@@ -16,11 +16,11 @@ public static class GMap
         Bitmap map = new Bitmap(width, height);
         Graphics myimg = Graphics.FromImage(map);
         pixel index = latlng.Index;
-        pixel cadp = latlng.getPoint();
+        pixel centerPoint = latlng.getPoint();
         //左上角不是這個點的位置(為了好等切圖才乘上這個值)
         //所以求出左上角的位置
-        int magicx = cadp.X % 256;
-        int magicy = cadp.Y % 256;
+        int tileOffsetX = centerPoint.X % 256;
+        int tileOffsetY = centerPoint.Y % 256;
 
         //這裡len是0時代表這張圖要畫在作上角256寬的位置
         //當len是128時代表要畫在左上角128位置
@@ -31,20 +31,20 @@ public static class GMap
         int loadw = width / 256 + 2, loadh = height / 256 + 2;
         //取得依p為中心所需的圖片起始點
         int sx = index.X - loadw / 2;
-        if (left - magicx < 0)
+        if (left - tileOffsetX < 0)
         {
             sx++;
         }
-        if ((256 - (left - magicx)) % 256 > 0 && left > 128)
+        if ((256 - (left - tileOffsetX)) % 256 > 0 && left > 128)
         {
             sx++;
         }
         int sy = index.Y - loadh / 2;
-        if (up - magicy < 0)
+        if (up - tileOffsetY < 0)
         {
             sy++;
         }
-        if ((256 - (up - magicy)) % 256 > 0 && up > 128)
+        if ((256 - (up - tileOffsetY)) % 256 > 0 && up > 128)
         {
             sy++;
         }
@@ -55,8 +55,8 @@ public static class GMap
                 Bitmap pic = getGmapFromMemory(new pixel(x,y,index.Zoom));
 
                 //畫到畫面上
-                float xx = x * 256 - cadp.X + left;
-                float yy = y * 256 - cadp.Y + up;
+                float xx = x * 256 - centerPoint.X + left;
+                float yy = y * 256 - centerPoint.Y + up;
                 try
                 {
                     myimg.DrawImage(pic, xx, yy);
